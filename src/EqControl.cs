@@ -67,11 +67,10 @@ namespace AppClient
             tBar.MouseUp += delegate(object s, MouseEventArgs e) { if (BarMouseUp != null) BarMouseUp(this, e); };
             upText.ValueChanged += delegate { SetCurrent(upText.Value, true); };
             btn.Click += new EventHandler(btn_Click);
+            tBar.MouseWheel += new MouseEventHandler(c_MouseWheel);
+            upText.MouseWheel += new MouseEventHandler(c_MouseWheel);
             foreach (Control c in Controls)
-            {
                 c.MouseDown += new MouseEventHandler(c_MouseDown);
-                c.MouseWheel += new MouseEventHandler(c_MouseWheel);
-            }
             ApplyType();
             DoLayout();
         }
@@ -230,8 +229,8 @@ namespace AppClient
 
         private void c_MouseWheel(object sender, MouseEventArgs e)
         {
-            // Handled, so the notch is not passed on to this control too; the slider moves by its
-            // own step only when this leaves it where it was.
+            // Handled, so the notch goes no further; the slider adds its own step only when this
+            // leaves it where it was.
             HandledMouseEventArgs h = e as HandledMouseEventArgs;
             if (h != null) h.Handled = true;
             StepBy(Math.Sign(e.Delta) * MouseWheelIncrement);
@@ -239,7 +238,9 @@ namespace AppClient
 
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            c_MouseWheel(this, e);
+            // Mono passes a notch for a focused child to its parents first; the child's handler
+            // takes it.
+            if (!ContainsFocus || Focused) c_MouseWheel(this, e);
             base.OnMouseWheel(e);
         }
 

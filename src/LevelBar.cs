@@ -178,8 +178,8 @@ namespace AppClient
 
         private void tBar_MouseWheel(object sender, MouseEventArgs e)
         {
-            // Handled, so the notch is not passed on to this control too; the slider moves by its
-            // own step only when this leaves it where it was.
+            // Handled, so the notch goes no further; the slider adds its own step only when this
+            // leaves it where it was.
             HandledMouseEventArgs h = e as HandledMouseEventArgs;
             if (h != null) h.Handled = true;
             upText.Step(Math.Sign(e.Delta) * MouseWheelIncrement);
@@ -187,7 +187,9 @@ namespace AppClient
 
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            tBar_MouseWheel(this, e);
+            // Mono passes a notch for a focused child to its parents first; the child's handler
+            // takes it (the box steps by itself).
+            if (!ContainsFocus || Focused) tBar_MouseWheel(this, e);
             base.OnMouseWheel(e);
         }
 

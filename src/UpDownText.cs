@@ -33,7 +33,7 @@ namespace AppRes
             txt.BorderStyle = BorderStyle.None;
             txt.KeyDown += new KeyEventHandler(txt_KeyDown);
             txt.Leave += delegate { Confirm(); };
-            txt.MouseWheel += delegate(object s, MouseEventArgs e) { OnMouseWheel(e); };
+            txt.MouseWheel += delegate(object s, MouseEventArgs e) { Wheel(e); };
             // Presses on the text count as presses on the box, so a host can select it.
             txt.MouseDown += delegate(object s, MouseEventArgs e)
             {
@@ -162,6 +162,14 @@ namespace AppRes
         }
 
         protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            // Mono passes a notch for the focused text box to its parents first; the text box's
+            // own handler takes it.
+            if (!txt.Focused) Wheel(e);
+        }
+
+        /// <summary>One wheel notch: steps, raises MouseWheel once and stops it going further.</summary>
+        private void Wheel(MouseEventArgs e)
         {
             HandledMouseEventArgs h = e as HandledMouseEventArgs;
             if (h != null) h.Handled = true;
