@@ -541,23 +541,24 @@ namespace AppControl
             base.OnMouseDown(e);
             if (e.Button != MouseButtons.Left || EqType != OprateType.Oprate) return;
             PlaceItems();
-            HlpItem h = HlpItems.LastOrDefault(i => i.Visible && Hit(i.Rectangle, e.Location));
-            if (h != null)
+            // The handle drawn on top is the one pressed: band handles are drawn after the filters.
+            EqItem q = EqItems.LastOrDefault(i => Shown(i) && Hit(i.Rectangle, e.Location));
+            if (q != null)
             {
-                _drag = h;
-                h.MouseState = ControlState.Pressed;
-                SelectedHlpIndex = HlpItems.IndexOf(h);
-                SelectType = Select.Hlp;
-                Raise(HLpPressed);
+                _drag = q;
+                q.MouseState = ControlState.Pressed;
+                _selectType = Select.Peq;
+                CurrEqIndex = q.EqIndex;
+                Raise(EqPressed);
                 return;
             }
-            EqItem q = EqItems.LastOrDefault(i => Shown(i) && Hit(i.Rectangle, e.Location));
-            if (q == null) return;
-            _drag = q;
-            q.MouseState = ControlState.Pressed;
-            _selectType = Select.Peq;
-            CurrEqIndex = q.EqIndex;
-            Raise(EqPressed);
+            HlpItem h = HlpItems.LastOrDefault(i => i.Visible && Hit(i.Rectangle, e.Location));
+            if (h == null) return;
+            _drag = h;
+            h.MouseState = ControlState.Pressed;
+            SelectedHlpIndex = HlpItems.IndexOf(h);
+            SelectType = Select.Hlp;
+            Raise(HLpPressed);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)

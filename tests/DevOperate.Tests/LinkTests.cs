@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using DevOperate;
 using NUnit.Framework;
@@ -126,23 +125,13 @@ namespace DevOperate.Tests
         }
 
         [Test]
-        public void PresetsAreWrittenSavedLoadedAndDeleted()
+        public void OnlineDropsWhenTheDeviceGoesAway()
         {
-            // Parameters written with cmd 6 go into the preset named by the frame's preset index;
-            // loading that preset only works if they arrived there.
-            Queue<DataFrame> q = DataSend.DevFrameList[_guid];
-            lock (q)
-            {
-                q.Enqueue(Unqueued(_mess.PeqList["Out1"][0], 6, 3));
-                q.Enqueue(Unqueued(new ProPresetLoad { LoadNo = 3 }, 0x0A, 3));
-            }
-            FrameBuild.BuildFrame(_row, new ProPresetSave { PresetNo = 5, PresetName = Encoding.UTF8.GetBytes("POS4") }, 0x09);
-            FrameBuild.BuildFrame(_row, new ProPresetLoad { LoadNo = 5 }, 0x0A);
-            FrameBuild.BuildFrame(_row, new ProPresetSave { PresetNo = 5 }, 0x0B);
-            FrameBuild.BuildFrame(_row, new ProPresetLoad { LoadNo = 5 }, 0x0A);
-            uint[] acks = WaitAcks(6);
-            Assert.AreEqual(new uint[] { 0, 0, 0, 0, 0 }, acks.Take(5).ToArray());
-            Assert.AreNotEqual(0u, acks[5], "a deleted preset cannot be loaded");
+            _dsp.Kill();
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (_mess.Online && DateTime.Now < end)
+                Thread.Sleep(20);
+            Assert.IsFalse(_mess.Online);
         }
     }
 

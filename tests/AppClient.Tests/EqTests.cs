@@ -1,0 +1,300 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AppControl;
+using AppRes;
+using DevOperate;
+using NUnit.Framework;
+
+namespace AppClient.Tests
+{
+    /// <summary>
+    /// The EQ page: band sliders in their three modes, the graph handles, bypass and overlays.
+    /// </summary>
+    [TestFixture]
+    public class EqTests : PageTest
+    {
+        EqualizerList Eq { get { return Find<EqualizerList>(F2, "Eq"); } }
+
+        EqControl Eqc(int band)
+        {
+            return Find<EqControl>(F2, "eqc_" + band);
+        }
+
+        Peq Band(string chn, int band)
+        {
+            return Dev.PeqList[chn][band].Peq;
+        }
+
+        static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        /// <summary>Presses the slider of eqc where its own mapping puts slider position pos.</summary>
+        static MyNewTrackBar Press(EqControl eqc, int pos)
+        {
+            MyNewTrackBar bar = eqc.Controls.OfType<MyNewTrackBar>().First();
+            Mouse(bar, "OnMouseDown", bar.Width / 2, (int)Math.Round((float)Call(bar, "PosOf", pos)));
+            return bar;
+        }
+
+        /// <summary>The graph pixel of fc and db, from the graph's own mapping.</summary>
+        Point At(double fc, double db)
+        {
+            return new Point((int)Math.Round((float)Call(Eq, "XOf", fc)), (int)Math.Round((float)Call(Eq, "YOf", db)));
+        }
+
+        void Drag(string on, Point p)
+        {
+            Mouse(Eq, on, p.X, p.Y);
+        }
+
+        /// <summary>Types text into the value box of eqc (characters as the window system sends them) and presses Enter.</summary>
+        static void Type(EqControl eqc, string text)
+        {
+            TextBox txt = eqc.Controls.OfType<UpDownText>().First().Controls.OfType<TextBox>().First();
+            txt.Focus();
+            txt.SelectAll();
+            foreach (char ch in text)
+            {
+                object[] args = { Message.Create(txt.Handle, 0x0102, (IntPtr)ch, IntPtr.Zero) };
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txt, args);
+            }
+            Raise(txt, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+        }
+
+        static void Pump(int ms)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Frame f writes band of channel chn with the values of p, and the device took it.</summary>
+        static void AssertFrame(StandInFrame f, int chn, int band, Peq p)
+        {
+            Assert.AreEqual(new object[] { 5, 0, 1, chn, band }, new object[] { f.Cmd, f.Err, f.Kind, f.Chn, f.Band });
+            Assert.AreEqual(new object[] { p.Fc, p.Gain, p.Q, p.Bypass }, new object[] { f.UInt(1), f.Float(5), f.Float(9), f.Payload[16] });
+        }
+
+        /// <summary>The graph's main curve holds band as the model does.</summary>
+        void AssertGraph(int band, Peq p)
+        {
+            EqualizerList.Peq g = Eq.MainPeqList[band];
+            Assert.AreEqual(new object[] { p.Fc, p.Gain, p.Q, p.Bypass }, new object[] { g.Fc, g.Gain, g.Q, g.Bypass });
+        }
+
+        void AssertAcks(int n)
+        {
+            WaitFor(() => Acks.Count >= n, n + " acks expected");
+            lock (Acks) Assert.IsTrue(Acks.All(a => a == 0), "every ack is 0");
+        }
+
+        [Test]
+        public void SliderSetsTheBandInEachModeOnModelGraphDeviceAndLinkedChannel()
+        {
+            Click(Find<SelectButton>(F3, "btn_Out0_Out1"));
+            EqControl eqc = Eqc(5);
+            // Mode button, slider position of the target, the band value the mode edits, target.
+            object[][] modes =
+            {
+                new object[] { "btn_dB", 60, (Func<Peq, float>)(p => p.Gain), 6f, 0.5f },
+                new object[] { "btn_Freq", 300000, (Func<Peq, float>)(p => p.Fc), 1000f, 100f },
+                new object[] { "btn_Qvalue", 301, (Func<Peq, float>)(p => p.Q), 2f, 0.2f },
+            };
+            int n = 0;
+            foreach (object[] m in modes)
+            {
+                Click(Find<SelectButton>(F2, (string)m[0]));
+                Func<Peq, float> value = (Func<Peq, float>)m[2];
+                MyNewTrackBar bar = Press(eqc, (int)m[1]);
+                Peq p = Band("Out0", 5);
+                Assert.AreEqual((float)m[3], value(p), (float)m[4], (string)m[0]);
+                Assert.AreEqual(new object[] { p.Fc, p.Gain, p.Q }, new object[] { eqc.Fc, eqc.Gain, eqc.Q });
+                AssertGraph(5, p);
+                Assert.AreNotSame(p, Band("Out1", 5));
+                Assert.AreEqual(new object[] { p.Fc, p.Gain, p.Q }, new object[] { Band("Out1", 5).Fc, Band("Out1", 5).Gain, Band("Out1", 5).Q });
+                // tm_Send sends the band of both channels.
+                AssertFrame(Frames(n + 2)[n], 0, 5, p);
+                AssertFrame(Frames(n + 2)[n + 1], 1, 5, p);
+                Mouse(bar, "OnMouseUp", 0, 0);
+                n += 4;
+                Frames(n);
+            }
+            Assert.AreEqual(6f, Band("Out1", 5).Gain, 0.5f);
+            Assert.AreEqual(1000f, Band("Out1", 5).Fc, 100f);
+            AssertAcks(n);
+        }
+
+        [Test]
+        public void ADragSendsOnceWhenItRestsAndReleaseSendsAtOnceCancellingThePendingSend()
+        {
+            EqControl eqc = Eqc(9);
+            MyNewTrackBar bar = Press(eqc, 30);
+            foreach (int pos in new[] { 50, 70 })
+            {
+                Mouse(bar, "OnMouseMove", bar.Width / 2, (int)Math.Round((float)Call(bar, "PosOf", pos)));
+            }
+            Assert.AreEqual(7f, eqc.Gain, 0.5f);
+            AssertFrame(Frames(1)[0], 0, 9, Band("Out0", 9));
+            Pump(400);
+            Assert.AreEqual(1, StandIn.FramesSince(Mark).Count, "one frame for the whole drag");
+            Mouse(bar, "OnMouseUp", 0, 0);
+            Frames(2);
+            // A press and an immediate release: the release sends, the pending timer does not.
+            bar = Press(eqc, -80);
+            Mouse(bar, "OnMouseUp", 0, 0);
+            AssertFrame(Frames(3)[2], 0, 9, Band("Out0", 9));
+            Assert.AreEqual(-8f, Band("Out0", 9).Gain, 0.5f);
+            Pump(400);
+            Assert.AreEqual(3, StandIn.FramesSince(Mark).Count);
+        }
+
+        [Test]
+        public void TypedValuesAreClampedToTheRangeOfTheMode()
+        {
+            EqControl eqc = Eqc(8);
+            Type(eqc, "30");
+            Assert.AreEqual(15f, Band("Out0", 8).Gain);
+            AssertFrame(Frames(1)[0], 0, 8, Band("Out0", 8));
+            Click(Find<SelectButton>(F2, "btn_Freq"));
+            Type(eqc, "5");
+            Assert.AreEqual(20u, Band("Out0", 8).Fc);
+            Assert.AreEqual(20u, eqc.Fc);
+            AssertFrame(Frames(2)[1], 0, 8, Band("Out0", 8));
+            AssertGraph(8, Band("Out0", 8));
+        }
+
+        [Test]
+        public void DraggingAHandleOnTheGraphMovesOnlyThatBandWithinTheGainRangeAndSendsOnRelease()
+        {
+            EqControl eqc = Eqc(10);
+            // A press away from every handle grabs nothing.
+            Drag("OnMouseDown", At(200, 9));
+            Drag("OnMouseMove", At(400, 6));
+            Drag("OnMouseUp", At(400, 6));
+            Assert.IsTrue(Enumerable.Range(0, 31).All(i => Band("Out0", i).Gain == 0));
+            Drag("OnMouseDown", At(200, 0));
+            Assert.AreEqual(10, Eq.CurrEqIndex);
+            Assert.IsTrue(eqc.Activity);
+            // Above the table the band stops at the gain range (15 dB), below the axis top (18 dB).
+            Drag("OnMouseMove", new Point(At(200, 0).X, 0));
+            Assert.AreEqual(15f, Band("Out0", 10).Gain);
+            Drag("OnMouseMove", At(400, 6));
+            Peq p = Band("Out0", 10);
+            Assert.AreEqual(400f, p.Fc, 8f);
+            Assert.AreEqual(6f, p.Gain, 0.3f);
+            Assert.AreEqual(new object[] { p.Fc, p.Gain }, new object[] { eqc.Fc, eqc.Gain });
+            AssertGraph(10, p);
+            Assert.AreEqual(0f, Band("Out0", 11).Gain);
+            AssertFrame(Frames(1)[0], 0, 10, p);
+            Drag("OnMouseUp", At(400, 6));
+            AssertFrame(Frames(2)[1], 0, 10, p);
+            AssertAcks(2);
+        }
+
+        [Test]
+        public void APressGrabsTheHandleDrawnOnTop()
+        {
+            // Out0's low-pass is bypassed at 20 kHz, so its handle lies under band 30's at 0 dB.
+            Point p = At(20000, 0);
+            Drag("OnMouseDown", p);
+            Drag("OnMouseMove", new Point(p.X, At(20000, -6).Y));
+            Drag("OnMouseUp", new Point(p.X, At(20000, -6).Y));
+            Assert.AreEqual(-6f, Band("Out0", 30).Gain, 0.3f);
+            Assert.AreEqual(20000u, Dev.LpfList["Out0"].Hlpf.Fc);
+        }
+
+        [Test]
+        public void BandBypassAndBypassAllReachModelGraphAndDevice()
+        {
+            EqControl eqc = Eqc(7);
+            SelectButton bypass = Find<SelectButton>(F2, "btn_Bypass");
+            Click(eqc.Controls.OfType<SelectButton>().First());
+            Assert.AreEqual(1, Band("Out0", 7).Bypass);
+            AssertGraph(7, Band("Out0", 7));
+            AssertFrame(Frames(1)[0], 0, 7, Band("Out0", 7));
+            Assert.IsFalse(bypass.Selected);
+            Click(bypass);
+            Assert.IsTrue(bypass.Selected);
+            Assert.IsTrue(Eq.AllByPass);
+            Assert.IsTrue(Enumerable.Range(0, 31).All(i => Band("Out0", i).Bypass == 1 && Eqc(i).Bypass == 1 && Eq.MainPeqList[i].Bypass == 1));
+            System.Collections.Generic.List<StandInFrame> f = Frames(32);
+            Assert.AreEqual(Enumerable.Range(0, 31).ToArray(), f.Skip(1).Select(x => x.Band).ToArray());
+            Assert.IsTrue(f.All(x => x.Err == 0 && x.Chn == 0 && x.Payload[16] == 1));
+        }
+
+        [Test]
+        public void BypassLightsOnlyWhenEveryBandIsBypassed()
+        {
+            SelectButton bypass = Find<SelectButton>(F2, "btn_Bypass");
+            SelectButton band2 = Eqc(2).Controls.OfType<SelectButton>().First();
+            ChControl row = Find<ChControl>(Main, "Out0");
+            Click(bypass);
+            Click(band2);
+            Mouse(row, "OnMouseDown", 5, 5);
+            Assert.IsFalse(bypass.Selected, "one band active");
+            Assert.IsFalse(Eq.AllByPass);
+            // Unlit, it bypasses every band, the active one too.
+            Click(bypass);
+            Assert.IsTrue(bypass.Selected);
+            Assert.AreEqual(1, Band("Out0", 2).Bypass);
+            Click(band2);
+            Click(band2);
+            Mouse(row, "OnMouseDown", 5, 5);
+            Assert.IsTrue(bypass.Selected, "all bypassed again");
+        }
+
+        [Test]
+        public void SelectingOut3OverlaysItAndClearRemovesIt()
+        {
+            Band("Out3", 4).Gain = 3f;
+            SelectButton out3 = Find<SelectButton>(F2, "Out3");
+            Click(out3);
+            Assert.IsTrue(out3.Selected);
+            Assert.AreEqual(new[] { 3 }, Eq.PeqList.Keys.ToArray());
+            Assert.AreEqual(new[] { 3 }, Eq.HLpList.Keys.ToArray());
+            Assert.AreEqual(3f, Eq.PeqList[3][4].Gain);
+            Assert.AreEqual(new object[] { 500f, 4000f, (byte)0x02 }, new object[] { Eq.HLpList[3][0].Fc, Eq.HLpList[3][1].Fc, Eq.HLpList[3][0].Code });
+            Assert.AreEqual(0f, Eq.MainPeqList[4].Gain, "Out0 stays the main curve");
+            Click(Find<MyImageButton>(F2, "btn_Clear"));
+            Assert.IsEmpty(Eq.PeqList);
+            Assert.IsEmpty(Eq.HLpList);
+            Assert.IsFalse(out3.Selected);
+            Assert.IsTrue(Find<SelectButton>(F2, "Out0").Selected);
+        }
+
+        [Test]
+        public void TheCurrentChannelIsNeverAnOverlay()
+        {
+            SelectButton out0 = Find<SelectButton>(F2, "Out0");
+            Click(out0);
+            Assert.IsTrue(out0.Selected, "the current channel cannot be deselected");
+            Assert.IsEmpty(Eq.PeqList);
+            Band("Out3", 4).Gain = 3f;
+            Click(Find<SelectButton>(F2, "Out3"));
+            Mouse(Find<ChControl>(Main, "Out3"), "OnMouseDown", 5, 5);
+            Assert.IsFalse(Eq.PeqList.ContainsKey(3));
+            Assert.AreEqual(3f, Eq.MainPeqList[4].Gain);
+            Assert.IsFalse(out0.Selected);
+        }
+
+        [Test]
+        public void AnEditReachesTheOverlayOfTheLinkedChannel()
+        {
+            Click(Find<SelectButton>(F3, "btn_Out0_Out1"));
+            Click(Find<SelectButton>(F2, "Out1"));
+            Type(Eqc(6), "4");
+            Assert.AreEqual(4f, Band("Out1", 6).Gain);
+            Assert.AreEqual(4f, Eq.PeqList[1][6].Gain);
+            AssertFrame(Frames(2)[1], 1, 6, Band("Out1", 6));
+        }
+    }
+}
