@@ -294,6 +294,10 @@ namespace AppClient
             dm.PeqList[_chn][_eqIndex].Peq.Fc = eq.Fc;
             dm.PeqList[_chn][_eqIndex].Peq.Q = eq.Q;
             Eq.SetEq(_eqIndex, dm.PeqList[_chn][_eqIndex].Peq.Type, dm.PeqList[_chn][_eqIndex].Peq.Fc, dm.PeqList[_chn][_eqIndex].Peq.Gain, dm.PeqList[_chn][_eqIndex].Peq.Q, dm.PeqList[_chn][_eqIndex].Peq.Bypass);
+            // A band's own bypass button changes the all-bypassed state too.
+            _eqBypass = dm.PeqList[_chn].All(b => b.Peq.Bypass != 0);
+            btn_Bypass.Selected = _eqBypass;
+            Eq.AllByPass = _eqBypass;
             string otherChn = AppCommon.FindOtherChannel(_chn);
             if (otherChn != "")
             {

@@ -579,7 +579,9 @@ namespace AppControl
             else if (h != null)
             {
                 Hlp f = MainHLpList[h.HorL == "H" ? 0 : 1];
-                f.Fc = (float)Math.Round(FreqAt(e.X));
+                float fc = (float)Math.Round(FreqAt(e.X));
+                // The high-pass never passes the low-pass, nor the low-pass the high-pass.
+                f.Fc = h.HorL == "H" ? Math.Min(fc, MainHLpList[1].Fc) : Math.Max(fc, MainHLpList[0].Fc);
                 h.Fc = (uint)f.Fc;
                 Invalidate();
                 Raise(HlpMoved);

@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using AppControl;
 using NUnit.Framework;
@@ -8,66 +10,60 @@ using NUnit.Framework;
 namespace AppClient.Tests
 {
     /// <summary>
-    /// Pages driven through their sliders: picks a channel row and drags slider thumbs.
+    /// What the crossover, level and preset tests share: rows, slider drags, pumping.
     /// </summary>
-    public abstract class SliderTest : PageTest
+    public abstract class UserTest : PageTest
     {
-        /// <summary>
-        /// Presses the row of chn, as a user picks the channel of every page.
-        /// </summary>
+        /// <summary>Presses the row of chn, which picks the channel of every page.</summary>
         protected void SelectRow(string chn)
         {
             Mouse(Find<ChControl>(Main, chn), "OnMouseDown", 5, 5);
         }
 
-        /// <summary>
-        /// The slider inside a composite control (HlpControl, LevelBar).
-        /// </summary>
+        /// <summary>The slider inside a composite control (HlpControl, LevelBar, EqControl).</summary>
         protected static MyNewTrackBar Bar(Control c)
         {
             return c.Controls.OfType<MyNewTrackBar>().First();
         }
 
-        /// <summary>
-        /// Presses the thumb of a vertical slider, moves it to position v and releases it.
-        /// </summary>
-        protected static void Drag(MyNewTrackBar bar, int v)
+        /// <summary>Presses the thumb of a vertical slider (Minimum at the bottom), moves it to v, lets go.</summary>
+        protected static void Drag(MyNewTrackBar bar, int v, bool release = true)
         {
-            int x = bar.Width / 2;
-            Mouse(bar, "OnMouseDown", x, Y(bar, bar.Value));
-            Mouse(bar, "OnMouseMove", x, Y(bar, v));
-            Mouse(bar, "OnMouseUp", x, Y(bar, v));
+            Func<int, int> y = p =>
+            {
+                float a = bar.Height - bar.IndentHeight - bar.TrackerSize.Height / 2f, b = bar.IndentHeight + bar.TrackerSize.Height / 2f;
+                return (int)Math.Round(a + (b - a) * (p - bar.Minimum) / (bar.Maximum - bar.Minimum));
+            };
+            Mouse(bar, "OnMouseDown", bar.Width / 2, y(bar.Value));
+            Mouse(bar, "OnMouseMove", bar.Width / 2, y(v));
+            if (release) Mouse(bar, "OnMouseUp", bar.Width / 2, y(v));
         }
 
-        /// <summary>
-        /// Pixel of position v: Minimum at the bottom, Maximum at the top, as the slider draws it.
-        /// </summary>
-        static int Y(MyNewTrackBar bar, int v)
+        /// <summary>Pumps the UI until cond holds or ms have passed; returns cond.</summary>
+        protected static bool Pump(Func<bool> cond, int ms)
         {
-            float a = bar.Height - bar.IndentHeight - bar.TrackerSize.Height / 2f, b = bar.IndentHeight + bar.TrackerSize.Height / 2f;
-            return (int)Math.Round(a + (b - a) * (v - bar.Minimum) / (bar.Maximum - bar.Minimum));
-        }
-
-        /// <summary>
-        /// Frames that arrive from now on are counted by Frames(n).
-        /// </summary>
-        protected void NewMark()
-        {
-            Mark = StandIn.Count;
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!cond() && sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(1);
+            }
+            return cond();
         }
     }
 
+    /// <summary>
+    /// The crossover of Frm003 (mode, family, slope, sliders) and the filter handles of the graph.
+    /// </summary>
     [TestFixture]
-    public class CrossoverTests : SliderTest
+    public class CrossoverTests : UserTest
     {
         SelectButton Btn(string name)
         {
             return Find<SelectButton>(F3, name);
         }
 
-        /// <summary>
-        /// HPF/LPF frame of Out chn: kind, channel, type code, Fc and bypass as the device got them.
-        /// </summary>
+        /// <summary>HPF (kind 2) or LPF (3) frame as the device got it: type code, Fc, bypass.</summary>
         static void AssertFilter(StandInFrame f, int kind, int chn, int code, uint fc, int bypass)
         {
             Assert.AreEqual(new[] { 5, 0, kind, chn, code, (int)fc, bypass },
@@ -81,11 +77,9 @@ namespace AppClient.Tests
             Dev.HpfList["Out0"].Hlpf.Type = 17;
             Dev.HpfList["Out0"].Hlpf.Fc = 1000;
             Click(Btn("btn_Hp"));
-            Assert.AreEqual(4000u, Dev.HpfList["Out0"].Hlpf.Fc);
-            Assert.AreEqual(1, Dev.HpfList["Out0"].Hlpf.Type, "any mode is ButterWorth_12dB");
             Assert.AreEqual(4000u, Find<HlpControl>(F3, "hlp_H").Value);
-            Assert.IsTrue(Find<HlpControl>(F3, "hlp_H").Enabled);
-            Assert.IsFalse(Find<HlpControl>(F3, "hlp_L").Enabled);
+            Assert.AreEqual(1, Dev.HpfList["Out0"].Hlpf.Type, "a mode sets ButterWorth_12dB");
+            Assert.IsTrue(Find<HlpControl>(F3, "hlp_H").Enabled && !Find<HlpControl>(F3, "hlp_L").Enabled);
             AssertFilter(Frames(2)[0], 2, 0, 0x02, 4000, 0);
             AssertFilter(Frames(2)[1], 3, 0, 0x02, 20000, 1);
 
@@ -100,10 +94,10 @@ namespace AppClient.Tests
         [Test]
         public void ModeDefaultsFollowTheSpeakerType()
         {
+            // Mid BP 500..4000, woofer BP 80..500, sub LP lowered to 80 but never raised, any other
+            // LP opens the high-pass down to 20.
             string[] chns = { "Out2", "Out4", "Out6", "Out7", "Out5" };
             string[] modes = { "btn_Bp", "btn_Bp", "btn_Lp", "btn_Lp", "btn_Lp" };
-            // Mid BP 500..4000, woofer BP 80..500, sub LP lowered to 80 (never raised), a sub
-            // already below 80 kept, any other LP opens the high-pass down to 20.
             uint[,] before = { { 300, 9000 }, { 300, 9000 }, { 100, 200 }, { 100, 60 }, { 300, 900 } };
             uint[,] after = { { 500, 4000 }, { 80, 500 }, { 100, 80 }, { 100, 60 }, { 20, 900 } };
             for (int i = 0; i < chns.Length; i++)
@@ -112,10 +106,8 @@ namespace AppClient.Tests
                 Dev.HpfList[chns[i]].Hlpf.Fc = before[i, 0];
                 Dev.LpfList[chns[i]].Hlpf.Fc = before[i, 1];
                 Click(Btn(modes[i]));
-                Assert.AreEqual(after[i, 0], Dev.HpfList[chns[i]].Hlpf.Fc, chns[i] + " HP");
-                Assert.AreEqual(after[i, 1], Dev.LpfList[chns[i]].Hlpf.Fc, chns[i] + " LP");
-                Assert.AreEqual(modes[i] == "btn_Lp" ? 1 : 0, Dev.HpfList[chns[i]].Hlpf.Bypass, chns[i]);
-                Assert.AreEqual(0, Dev.LpfList[chns[i]].Hlpf.Bypass, chns[i]);
+                Assert.AreEqual(new uint[] { after[i, 0], after[i, 1], modes[i] == "btn_Lp" ? 1u : 0u, 0 }, new uint[] { Dev.HpfList[chns[i]].Hlpf.Fc,
+                    Dev.LpfList[chns[i]].Hlpf.Fc, Dev.HpfList[chns[i]].Hlpf.Bypass, Dev.LpfList[chns[i]].Hlpf.Bypass }, chns[i]);
             }
         }
 
@@ -145,18 +137,18 @@ namespace AppClient.Tests
             SelectRow("Out2");
             Click(Find<SelectButton>(F3, "btn_Out2_Out3"));
             HlpControl hp = Find<HlpControl>(F3, "hlp_H"), lp = Find<HlpControl>(F3, "hlp_L");
+            // Slider positions are log10(Hz) x 100000: 300000 is 1 kHz.
             Drag(Bar(hp), 300000);
             uint fc = Dev.HpfList["Out2"].Hlpf.Fc;
             Assert.AreEqual(1000, fc, 100);
-            Assert.AreEqual(fc, hp.Value);
-            Assert.AreEqual(fc, Dev.HpfList["Out3"].Hlpf.Fc);
+            Assert.AreEqual(new[] { fc, fc }, new[] { hp.Value, Dev.HpfList["Out3"].Hlpf.Fc });
             AssertFilter(Frames(2)[0], 2, 2, 0x02, fc, 0);
             AssertFilter(Frames(2)[1], 2, 3, 0x02, fc, 0);
 
             Drag(Bar(hp), Bar(hp).Maximum);
             Assert.AreEqual(4000u, hp.Value, "HP stops at LP");
             AssertFilter(Frames(4)[2], 2, 2, 0x02, 4000, 0);
-            NewMark();
+            Mark = StandIn.Count;
             Drag(Bar(lp), Bar(lp).Minimum);
             Assert.AreEqual(4000u, lp.Value, "LP stops at HP");
             AssertFilter(Frames(2)[0], 3, 2, 0x02, 4000, 0);
@@ -169,12 +161,15 @@ namespace AppClient.Tests
             SelectRow("Out2");
             EqualizerList eq = Find<EqualizerList>(F2, "Eq");
             eq.Refresh();
+            // From the handle where the graph drew it to x of a frequency on its log axis.
             RectangleF h = eq.HlpItems.First(i => i.HorL == "H").Rectangle;
-            float x = eq.TableLeft + (float)(Math.Log(1000 / 20.0) / Math.Log(1000)) * (eq.Width - eq.TableLeft - eq.TableRight);
+            Func<double, int> x = hz => (int)(eq.TableLeft + Math.Log(hz / 20.0) / Math.Log(1000) * (eq.Width - eq.TableLeft - eq.TableRight));
             int y = (int)(h.Y + h.Height / 2);
             Mouse(eq, "OnMouseDown", (int)(h.X + h.Width / 2), y);
-            Mouse(eq, "OnMouseMove", (int)x, y);
-            Mouse(eq, "OnMouseUp", (int)x, y);
+            Mouse(eq, "OnMouseMove", x(10000), y);
+            Assert.AreEqual(4000u, Dev.HpfList["Out2"].Hlpf.Fc, "HP stops at LP");
+            Mouse(eq, "OnMouseMove", x(1000), y);
+            Mouse(eq, "OnMouseUp", x(1000), y);
             uint fc = Dev.HpfList["Out2"].Hlpf.Fc;
             Assert.AreEqual(1000, fc, 10);
             Assert.AreEqual(fc, Find<HlpControl>(F3, "hlp_H").Value);

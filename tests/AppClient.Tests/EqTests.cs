@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
@@ -54,7 +55,7 @@ namespace AppClient.Tests
         }
 
         /// <summary>Types text into the value box of eqc (characters as the window system sends them) and presses Enter.</summary>
-        static void Type(EqControl eqc, string text)
+        static void TypeIn(EqControl eqc, string text)
         {
             TextBox txt = eqc.Controls.OfType<UpDownText>().First().Controls.OfType<TextBox>().First();
             txt.Focus();
@@ -97,40 +98,37 @@ namespace AppClient.Tests
             lock (Acks) Assert.IsTrue(Acks.All(a => a == 0), "every ack is 0");
         }
 
+        /// <summary>
+        /// In the mode of button, presses band 5's slider at pos: the value the mode edits lands near
+        /// target on the slider, the model, the graph and the linked Out1; tm_Send sends both.
+        /// </summary>
+        void Slide(string button, int pos, Func<Peq, float> value, float target, float tolerance)
+        {
+            int n = StandIn.FramesSince(Mark).Count;
+            EqControl eqc = Eqc(5);
+            Click(Find<SelectButton>(F2, button));
+            MyNewTrackBar bar = Press(eqc, pos);
+            Peq p = Band("Out0", 5), linked = Band("Out1", 5);
+            Assert.AreEqual(target, value(p), tolerance, button);
+            Assert.AreEqual(new object[] { p.Fc, p.Gain, p.Q }, new object[] { eqc.Fc, eqc.Gain, eqc.Q });
+            AssertGraph(5, p);
+            Assert.AreEqual(new object[] { p.Fc, p.Gain, p.Q }, new object[] { linked.Fc, linked.Gain, linked.Q });
+            AssertFrame(Frames(n + 2)[n], 0, 5, p);
+            AssertFrame(Frames(n + 2)[n + 1], 1, 5, p);
+            Mouse(bar, "OnMouseUp", 0, 0);
+            Frames(n + 4);
+        }
+
         [Test]
         public void SliderSetsTheBandInEachModeOnModelGraphDeviceAndLinkedChannel()
         {
             Click(Find<SelectButton>(F3, "btn_Out0_Out1"));
-            EqControl eqc = Eqc(5);
-            // Mode button, slider position of the target, the band value the mode edits, target.
-            object[][] modes =
-            {
-                new object[] { "btn_dB", 60, (Func<Peq, float>)(p => p.Gain), 6f, 0.5f },
-                new object[] { "btn_Freq", 300000, (Func<Peq, float>)(p => p.Fc), 1000f, 100f },
-                new object[] { "btn_Qvalue", 301, (Func<Peq, float>)(p => p.Q), 2f, 0.2f },
-            };
-            int n = 0;
-            foreach (object[] m in modes)
-            {
-                Click(Find<SelectButton>(F2, (string)m[0]));
-                Func<Peq, float> value = (Func<Peq, float>)m[2];
-                MyNewTrackBar bar = Press(eqc, (int)m[1]);
-                Peq p = Band("Out0", 5);
-                Assert.AreEqual((float)m[3], value(p), (float)m[4], (string)m[0]);
-                Assert.AreEqual(new object[] { p.Fc, p.Gain, p.Q }, new object[] { eqc.Fc, eqc.Gain, eqc.Q });
-                AssertGraph(5, p);
-                Assert.AreNotSame(p, Band("Out1", 5));
-                Assert.AreEqual(new object[] { p.Fc, p.Gain, p.Q }, new object[] { Band("Out1", 5).Fc, Band("Out1", 5).Gain, Band("Out1", 5).Q });
-                // tm_Send sends the band of both channels.
-                AssertFrame(Frames(n + 2)[n], 0, 5, p);
-                AssertFrame(Frames(n + 2)[n + 1], 1, 5, p);
-                Mouse(bar, "OnMouseUp", 0, 0);
-                n += 4;
-                Frames(n);
-            }
-            Assert.AreEqual(6f, Band("Out1", 5).Gain, 0.5f);
-            Assert.AreEqual(1000f, Band("Out1", 5).Fc, 100f);
-            AssertAcks(n);
+            // Slider positions: Gain in 0.1 dB, Fc as log10(Hz) * 100000, Q as log10(Q) * 1000.
+            Slide("btn_dB", 60, p => p.Gain, 6f, 0.5f);
+            Slide("btn_Freq", 300000, p => p.Fc, 1000f, 100f);
+            Slide("btn_Qvalue", 301, p => p.Q, 2f, 0.2f);
+            Assert.AreEqual(6f, Band("Out0", 5).Gain, 0.5f, "each mode edits only its value");
+            AssertAcks(12);
         }
 
         [Test]
@@ -161,11 +159,11 @@ namespace AppClient.Tests
         public void TypedValuesAreClampedToTheRangeOfTheMode()
         {
             EqControl eqc = Eqc(8);
-            Type(eqc, "30");
+            TypeIn(eqc, "30");
             Assert.AreEqual(15f, Band("Out0", 8).Gain);
             AssertFrame(Frames(1)[0], 0, 8, Band("Out0", 8));
             Click(Find<SelectButton>(F2, "btn_Freq"));
-            Type(eqc, "5");
+            TypeIn(eqc, "5");
             Assert.AreEqual(20u, Band("Out0", 8).Fc);
             Assert.AreEqual(20u, eqc.Fc);
             AssertFrame(Frames(2)[1], 0, 8, Band("Out0", 8));
@@ -226,7 +224,7 @@ namespace AppClient.Tests
             Assert.IsTrue(bypass.Selected);
             Assert.IsTrue(Eq.AllByPass);
             Assert.IsTrue(Enumerable.Range(0, 31).All(i => Band("Out0", i).Bypass == 1 && Eqc(i).Bypass == 1 && Eq.MainPeqList[i].Bypass == 1));
-            System.Collections.Generic.List<StandInFrame> f = Frames(32);
+            List<StandInFrame> f = Frames(32);
             Assert.AreEqual(Enumerable.Range(0, 31).ToArray(), f.Skip(1).Select(x => x.Band).ToArray());
             Assert.IsTrue(f.All(x => x.Err == 0 && x.Chn == 0 && x.Payload[16] == 1));
         }
@@ -236,10 +234,8 @@ namespace AppClient.Tests
         {
             SelectButton bypass = Find<SelectButton>(F2, "btn_Bypass");
             SelectButton band2 = Eqc(2).Controls.OfType<SelectButton>().First();
-            ChControl row = Find<ChControl>(Main, "Out0");
             Click(bypass);
             Click(band2);
-            Mouse(row, "OnMouseDown", 5, 5);
             Assert.IsFalse(bypass.Selected, "one band active");
             Assert.IsFalse(Eq.AllByPass);
             // Unlit, it bypasses every band, the active one too.
@@ -248,13 +244,31 @@ namespace AppClient.Tests
             Assert.AreEqual(1, Band("Out0", 2).Bypass);
             Click(band2);
             Click(band2);
-            Mouse(row, "OnMouseDown", 5, 5);
             Assert.IsTrue(bypass.Selected, "all bypassed again");
+        }
+
+        /// <summary>Pixels of the graph, as it paints itself, near colour c.</summary>
+        int Pixels(Color c)
+        {
+            using (Bitmap b = new Bitmap(Eq.Width, Eq.Height))
+            {
+                Eq.DrawToBitmap(b, new Rectangle(0, 0, b.Width, b.Height));
+                int n = 0;
+                for (int x = 0; x < b.Width; x++)
+                    for (int y = 0; y < b.Height; y++)
+                    {
+                        Color p = b.GetPixel(x, y);
+                        if (Math.Abs(p.R - c.R) + Math.Abs(p.G - c.G) + Math.Abs(p.B - c.B) < 120) n++;
+                    }
+                return n;
+            }
         }
 
         [Test]
         public void SelectingOut3OverlaysItAndClearRemovesIt()
         {
+            Color red = Eq.ColorList[3];
+            Assert.AreEqual(0, Pixels(red));
             Band("Out3", 4).Gain = 3f;
             SelectButton out3 = Find<SelectButton>(F2, "Out3");
             Click(out3);
@@ -264,11 +278,13 @@ namespace AppClient.Tests
             Assert.AreEqual(3f, Eq.PeqList[3][4].Gain);
             Assert.AreEqual(new object[] { 500f, 4000f, (byte)0x02 }, new object[] { Eq.HLpList[3][0].Fc, Eq.HLpList[3][1].Fc, Eq.HLpList[3][0].Code });
             Assert.AreEqual(0f, Eq.MainPeqList[4].Gain, "Out0 stays the main curve");
+            Assert.Greater(Pixels(red), 300, "Out3's curve is drawn in its colour");
             Click(Find<MyImageButton>(F2, "btn_Clear"));
             Assert.IsEmpty(Eq.PeqList);
             Assert.IsEmpty(Eq.HLpList);
             Assert.IsFalse(out3.Selected);
             Assert.IsTrue(Find<SelectButton>(F2, "Out0").Selected);
+            Assert.AreEqual(0, Pixels(red));
         }
 
         [Test]
@@ -281,9 +297,8 @@ namespace AppClient.Tests
             Band("Out3", 4).Gain = 3f;
             Click(Find<SelectButton>(F2, "Out3"));
             Mouse(Find<ChControl>(Main, "Out3"), "OnMouseDown", 5, 5);
-            Assert.IsFalse(Eq.PeqList.ContainsKey(3));
-            Assert.AreEqual(3f, Eq.MainPeqList[4].Gain);
-            Assert.IsFalse(out0.Selected);
+            Assert.AreEqual(3f, Eq.MainPeqList[4].Gain, "Out3 is the main curve");
+            Assert.IsEmpty(Eq.PeqList);
         }
 
         [Test]
@@ -291,7 +306,7 @@ namespace AppClient.Tests
         {
             Click(Find<SelectButton>(F3, "btn_Out0_Out1"));
             Click(Find<SelectButton>(F2, "Out1"));
-            Type(Eqc(6), "4");
+            TypeIn(Eqc(6), "4");
             Assert.AreEqual(4f, Band("Out1", 6).Gain);
             Assert.AreEqual(4f, Eq.PeqList[1][6].Gain);
             AssertFrame(Frames(2)[1], 1, 6, Band("Out1", 6));

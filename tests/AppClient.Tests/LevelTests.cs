@@ -8,10 +8,10 @@ using NUnit.Framework;
 namespace AppClient.Tests
 {
     /// <summary>
-    /// The gain page (Frm004), the delay page (Frm005) and the slider colours.
+    /// The gain page (Frm004), the delay page (Frm005) and the slider colours of every page.
     /// </summary>
     [TestFixture]
-    public class LevelTests : SliderTest
+    public class LevelTests : UserTest
     {
         Control F4 { get { return Find<Form>(F3, "Frm004"); } }
         Control F5 { get { return Find<Form>(F3, "Frm005"); } }
@@ -21,17 +21,13 @@ namespace AppClient.Tests
             return Find<LevelBar>(page, name);
         }
 
-        /// <summary>
-        /// The mute (or phase) button of a bar.
-        /// </summary>
+        /// <summary>The mute (or phase) button of a bar.</summary>
         static SelectButton Button(LevelBar bar)
         {
             return bar.Controls.OfType<SelectButton>().First();
         }
 
-        /// <summary>
-        /// Presses the value box of a bar, types text and presses Enter.
-        /// </summary>
+        /// <summary>Presses the value box of a bar, types text and presses Enter.</summary>
         static void Type(LevelBar bar, string text)
         {
             TextBox box = bar.Controls.OfType<UpDownText>().First().Controls.OfType<TextBox>().First();
@@ -41,15 +37,14 @@ namespace AppClient.Tests
             Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
         }
 
-        /// <summary>
-        /// Gain frame: command, error, channel, value, mute and phase as the device got them.
-        /// </summary>
+        /// <summary>Gain frame (kind 4) as the device got it: command, value, mute and phase.</summary>
         static void AssertGain(StandInFrame f, int cmd, int chn, float value, int mute, int phase)
         {
-            Assert.AreEqual(new object[] { cmd, 0, 4, chn, value, (int)f.Payload[7], (int)f.Payload[8] },
-                new object[] { f.Cmd, f.Err, f.Kind, f.Chn, f.Float(0), mute, phase });
+            Assert.AreEqual(new object[] { cmd, 0, 4, chn, value, mute, phase },
+                new object[] { f.Cmd, f.Err, f.Kind, f.Chn, f.Float(0), (int)f.Payload[7], (int)f.Payload[8] });
         }
 
+        /// <summary>Delay frame (kind 5) as the device got it, in ms.</summary>
         static void AssertDelay(StandInFrame f, int chn, float ms)
         {
             Assert.AreEqual(new[] { 5, 0, 5, chn }, new[] { f.Cmd, f.Err, f.Kind, f.Chn });
@@ -57,29 +52,25 @@ namespace AppClient.Tests
         }
 
         [Test]
-        public void DraggingAGainBarAndItsMuteReachTheDevice()
+        public void AGainBarItsMuteAndMainSubReachTheDevice()
         {
             LevelBar bar = Level(F4, "Out3");
-            Drag(Bar(bar), -100);
+            Drag(Bar(bar), -100, false);
             float v = Dev.GainList["Out3"].Gain.Value;
-            Assert.AreEqual(-10f, v, 0.5f);
+            Assert.AreEqual(-10f, v, 0.5f, "the model follows the drag");
             Assert.AreEqual(v, bar.Value);
+            Mouse(Bar(bar), "OnMouseUp", 0, 0);
             AssertGain(Frames(1)[0], 5, 3, v, 0, 0);
             Click(Button(bar));
             Assert.AreEqual(1, Dev.GainList["Out3"].Gain.Mute);
             AssertGain(Frames(2)[1], 5, 3, v, 1, 0);
-        }
-
-        [Test]
-        public void MainAndSubGoOutWithCode1A()
-        {
+            // Main and Sub are kept apart and go out with code 0x1A.
             Drag(Bar(Level(F4, "Main")), -200);
             Click(Button(Level(F4, "Sub")));
-            float v = Dev.McuGainList["Main"].Gain.Value;
-            Assert.AreEqual(-20f, v, 0.5f);
-            Assert.AreEqual(1, Dev.McuGainList["Sub"].Gain.Mute);
-            AssertGain(Frames(2)[0], 0x1A, 8, v, 0, 0);
-            AssertGain(Frames(2)[1], 0x1A, 9, 0, 1, 0);
+            float m = Dev.McuGainList["Main"].Gain.Value;
+            Assert.AreEqual(-20f, m, 0.5f);
+            AssertGain(Frames(4)[2], 0x1A, 8, m, 0, 0);
+            AssertGain(Frames(4)[3], 0x1A, 9, 0, 1, 0);
         }
 
         [Test]
@@ -89,8 +80,7 @@ namespace AppClient.Tests
             Click(link);
             Drag(Bar(Level(F4, "Out1")), -60);
             float v = Dev.GainList["Out1"].Gain.Value;
-            Assert.AreEqual(v, Level(F4, "Out0").Value);
-            Assert.AreEqual(v, Dev.GainList["Out0"].Gain.Value);
+            Assert.AreEqual(new[] { v, v }, new[] { Level(F4, "Out0").Value, Dev.GainList["Out0"].Gain.Value });
             AssertGain(Frames(2)[0], 5, 1, v, 0, 0);
             AssertGain(Frames(2)[1], 5, 0, v, 0, 0);
             Click(Button(Level(F4, "Out0")));
@@ -99,12 +89,11 @@ namespace AppClient.Tests
 
             Click(link);
             Drag(Bar(Level(F4, "Out0")), -300);
-            Assert.AreEqual(v, Level(F4, "Out1").Value, "unlinked: Out1 stays");
-            Assert.AreEqual(v, Dev.GainList["Out1"].Gain.Value);
+            Assert.AreEqual(new[] { v, v }, new[] { Level(F4, "Out1").Value, Dev.GainList["Out1"].Gain.Value }, "unlinked");
         }
 
         [Test]
-        public void DelayTypedInCmOrInchIsStoredAndSentInMs()
+        public void DelayInCmOrInchIsStoredInMsAndItsButtonSendsThePhase()
         {
             Click(Find<SelectButton>(F3, "btn_Delay"));
             LevelBar bar = Level(F5, "Out2");
@@ -118,6 +107,11 @@ namespace AppClient.Tests
             AssertDelay(Frames(2)[1], 2, 254f / 34.3f);
             Click(Find<SelectButton>(F5, "btn_ms"));
             Assert.AreEqual(254f / 34.3f, bar.Value, 0.001f);
+            // The bar's button is the phase of the output, sent with its gain.
+            Click(Button(bar));
+            Assert.AreEqual(1, Dev.GainList["Out2"].Gain.Phase);
+            Assert.AreEqual(0, Level(F4, "Out2").MuteValue, "not a mute");
+            AssertGain(Frames(3)[2], 5, 2, 0, 0, 1);
         }
 
         [Test]
@@ -131,22 +125,10 @@ namespace AppClient.Tests
             Click(Find<SelectButton>(F5, "link_Out1"));
             Click(Find<SelectButton>(F5, "link_Out2"));
             Type(Level(F5, "Out0"), "4");
-            Assert.AreEqual(25f, Level(F5, "Out1").Value);
-            Assert.AreEqual(3f, Level(F5, "Out2").Value);
+            Assert.AreEqual(new[] { 25f, 3f }, new[] { Level(F5, "Out1").Value, Level(F5, "Out2").Value });
             AssertDelay(Frames(3)[0], 0, 4f);
             AssertDelay(Frames(3)[1], 1, 25f);
             AssertDelay(Frames(3)[2], 2, 3f);
-        }
-
-        [Test]
-        public void ThePhaseButtonOfADelayBarSendsThePhase()
-        {
-            Dev.GainList["Out2"].Gain.Value = -6f;
-            Click(Find<SelectButton>(F3, "btn_Delay"));
-            Click(Button(Level(F5, "Out2")));
-            Assert.AreEqual(1, Dev.GainList["Out2"].Gain.Phase);
-            Assert.AreEqual(0, Level(F4, "Out2").MuteValue, "not a mute");
-            AssertGain(Frames(1)[0], 5, 2, -6f, 0, 1);
         }
 
         [Test]
@@ -160,8 +142,7 @@ namespace AppClient.Tests
             Assert.AreEqual(31 + 2 + 10 + 8, sliders.Length);
             foreach (Control s in sliders)
                 Assert.AreEqual(c, Bar(s).TrackBarColor, s.Name);
-            Assert.IsTrue(Find<SelectButton>(F3, "btn_c3").Selected);
-            Assert.IsFalse(Find<SelectButton>(F3, "btn_c1").Selected);
+            Assert.IsTrue(Find<SelectButton>(F3, "btn_c3").Selected && !Find<SelectButton>(F3, "btn_c1").Selected);
         }
     }
 }

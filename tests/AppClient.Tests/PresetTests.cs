@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using AppControl;
 using NUnit.Framework;
@@ -15,54 +13,36 @@ namespace AppClient.Tests
     /// Presets on Frm003: save, overwrite, load, delete through Frm009, and offline refusal.
     /// </summary>
     [TestFixture]
-    public class PresetTests : PageTest
+    public class PresetTests : UserTest
     {
         SelectButton Btn(string name)
         {
             return Find<SelectButton>(F3, name);
         }
 
-        /// <summary>
-        /// Runs act and answers the message boxes it shows, in turn, with answers; returns their texts.
-        /// </summary>
+        /// <summary>Runs act and answers the message boxes it shows, in turn; returns their texts.</summary>
         static List<string> Answers(Action act, params DialogResult[] answers)
         {
             List<string> texts = new List<string>();
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            Timer t = new Timer();
             t.Interval = 100;
             t.Tick += delegate
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is Frm009));
-                if (box == null || box.DialogResult != DialogResult.None || texts.Count == answers.Length) return;
+                if (box == null || box.DialogResult != DialogResult.None) return;
                 texts.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                     .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box) as string).ToArray()));
-                box.DialogResult = answers[texts.Count - 1];
+                // A box more than expected is closed too, so that the test fails instead of hanging.
+                box.DialogResult = texts.Count <= answers.Length ? answers[texts.Count - 1] : DialogResult.Cancel;
             };
             t.Start();
             act();
             t.Dispose();
-            Assert.AreEqual(answers.Length, texts.Count, "message boxes shown");
+            Assert.AreEqual(answers.Length, texts.Count, "message boxes shown: " + string.Join(" | ", texts.ToArray()));
             return texts;
         }
 
-        /// <summary>
-        /// Pumps the UI until cond holds or ms have passed (a preset load takes a few seconds, and
-        /// frames that should not come have had time to); returns cond.
-        /// </summary>
-        static bool Pump(Func<bool> cond, int ms)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!cond() && sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(1);
-            }
-            return cond();
-        }
-
-        /// <summary>
-        /// Write mode, then a click on slot button P_n, confirmed by answers.
-        /// </summary>
+        /// <summary>Write mode, then a click on slot button P_n; its boxes get answers.</summary>
         List<string> Save(int n, params DialogResult[] answers)
         {
             Click(Btn("btn_Write"));
@@ -70,39 +50,34 @@ namespace AppClient.Tests
         }
 
         [Test]
-        public void SavingToAnEmptySlotSendsItAndKeepsASnapshot()
+        public void SavingSendsTheSlotAndOverwritingAsksFirst()
         {
             Dev.GainList["Out0"].Gain.Value = -12f;
-            StringAssert.Contains(AppCommon.GetText("M0010"), Save(3, DialogResult.OK)[0]);
-            Assert.AreEqual(1, Dev.PresetFlag[3]);
-            Assert.IsTrue(Btn("P_3").Selected);
-            Dev.GainList["Out0"].Gain.Value = -3f;
-            Assert.AreEqual(-12f, Dev.Aarhive[3].GainList["Out0"].Value, "a copy, not the live model");
+            StringAssert.Contains(AppCommon.GetText("M0010"), Save(5, DialogResult.OK)[0]);
+            Assert.AreEqual(1, Dev.PresetFlag[5]);
             StandInFrame f = Frames(1)[0];
-            Assert.AreEqual(new object[] { 9, 0, (byte)3, "POS2" }, new object[] { f.Cmd, f.Err, f.Payload[0], Encoding.UTF8.GetString(f.Payload, 1, f.Payload.Length - 1) });
-        }
-
-        [Test]
-        public void OverwritingAskedFirstAndNoKeepsTheSavedPreset()
-        {
-            Save(5, DialogResult.OK);
+            Assert.AreEqual(new object[] { 9, 0, (byte)5, "POS4" }, new object[] { f.Cmd, f.Err, f.Payload[0], Encoding.UTF8.GetString(f.Payload, 1, f.Payload.Length - 1) });
             Dev.GainList["Out0"].Gain.Value = -7f;
+            Assert.AreEqual(-12f, Dev.Aarhive[5].GainList["Out0"].Value, "a copy, not the live model");
+
             StringAssert.Contains(AppCommon.GetText("M0052"), Save(5, DialogResult.No)[0]);
-            Assert.AreEqual(0f, Dev.Aarhive[5].GainList["Out0"].Value);
+            Assert.AreEqual(-12f, Dev.Aarhive[5].GainList["Out0"].Value);
             Pump(() => false, 300);
             Assert.AreEqual(1, Frames(1).Count, "No sends nothing");
             Save(5, DialogResult.Yes, DialogResult.OK);
             Assert.AreEqual(-7f, Dev.Aarhive[5].GainList["Out0"].Value);
-            Assert.AreEqual(new[] { 9, 9 }, Frames(2).Select(f => f.Cmd).ToArray());
+            Assert.AreEqual(9, Frames(2)[1].Cmd);
         }
 
         [Test]
         public void LoadingSendsThePresetOneFramePerAckThenRefreshesTheWindow()
         {
             Dev.GainList["Out0"].Gain.Value = -12f;
+            Dev.PeqList["Out0"][3].Peq.Gain = 4f;
             Dev.HpfList["Out2"].Hlpf.Fc = 700;
             Save(2, DialogResult.OK);
             Dev.GainList["Out0"].Gain.Value = 0f;
+            Dev.PeqList["Out0"][3].Peq.Gain = 0f;
             Dev.HpfList["Out2"].Hlpf.Fc = 500;
             Main.RefreshForm();
             Click(Btn("btn_Read"));
@@ -115,13 +90,20 @@ namespace AppClient.Tests
             // 8 outputs x (31 bands, HPF, LPF, delay, gain), Main, Sub, then the load command.
             Assert.AreEqual(8 * 35 + 2 + 1, bar.Maximum);
             Assert.IsFalse(F2.Enabled || F3.Enabled, "window disabled while loading");
-            Assert.IsTrue(Pump(() => F3.Enabled, 20000), "the load did not finish");
+            int shown = 0;
+            Assert.IsTrue(Pump(() =>
+            {
+                if (Main.Controls["FrmBar"] != null) shown = Math.Max(shown, bar.BarValue);
+                return F3.Enabled;
+            }, 20000), "the load did not finish");
+            Assert.Greater(shown, bar.Maximum / 2, "the bar advances with the acks");
             Assert.IsNull(Main.Controls["FrmBar"], "progress bar closed");
 
             List<StandInFrame> frames = Frames(283);
             Assert.IsTrue(frames.Take(282).All(f => f.Cmd == 6 && f.Preset == 2 && f.Err == 0));
             Assert.AreEqual(new object[] { 0x0A, 0, 2u }, new object[] { frames[282].Cmd, frames[282].Err, BitConverter.ToUInt32(frames[282].Payload, 0) });
             Assert.AreEqual(-12f, Find<LevelBar>(Find<Form>(F3, "Frm004"), "Out0").Value, "window shows the preset");
+            Assert.AreEqual(4f, Find<EqControl>(F2, "eqc_3").Gain);
             Assert.AreEqual(700u, Dev.HpfList["Out2"].Hlpf.Fc);
             Assert.AreEqual(0f, Dev.Aarhive[20].GainList["Out0"].Value, "slot 20 keeps the settings from before");
             Pump(() => false, 300);
@@ -137,7 +119,7 @@ namespace AppClient.Tests
             Frames(2);
             Mark = StandIn.Count;
             string[] listed = null;
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            Timer t = new Timer();
             t.Interval = 100;
             t.Tick += delegate
             {
@@ -162,13 +144,25 @@ namespace AppClient.Tests
         }
 
         [Test]
-        public void OfflineSavingIsRefused()
+        public void SavingIsRefusedWhenTheDeviceIsGone()
         {
-            Dev.Online = false;
-            StringAssert.Contains(AppCommon.GetText("M0008"), Save(6, DialogResult.OK)[0]);
-            Assert.AreEqual(0, Dev.PresetFlag[6]);
-            Assert.IsNull(Dev.Aarhive[6]);
-            Assert.IsFalse(Btn("P_6").Selected);
+            StandIn dsp = new StandIn();
+            dsp.Stop();
+            try
+            {
+                Assert.IsTrue(Pump(() => !Dev.Online, 5000), "the program did not see the link drop");
+                StringAssert.Contains(AppCommon.GetText("M0008"), Save(6, DialogResult.OK)[0]);
+                Assert.AreEqual(0, Dev.PresetFlag[6]);
+                Assert.IsNull(Dev.Aarhive[6]);
+                Assert.IsFalse(Btn("P_6").Selected);
+            }
+            finally
+            {
+                // Back for the next tests once it says it listens.
+                int n = StandIn.Count;
+                dsp.Start();
+                WaitFor(() => StandIn.Count > n, "the stand-in did not restart");
+            }
         }
     }
 }
