@@ -8,20 +8,18 @@ namespace AppRes
 {
     /// <summary>
     /// Value box: shows Value with Places decimals and Unit. A typed number is taken on Enter or
-    /// when the box loses focus; Up/Down, Left/Right, the wheel and the step buttons move the value
-    /// by their increments. Values are kept within MinValue..MaxValue. Only user input raises
+    /// when the box loses focus; Up/Down, Left/Right and the wheel move the value by their
+    /// increments. Values are kept within MinValue..MaxValue. Only user input raises
     /// ValueChanged.
     /// </summary>
     public class UpDownText : UserControl
     {
-        private const int BtnWidth = 12;
         private readonly TextBox txt = new TextBox();
         private float _value, _min, _max = 100f;
         private int _places;
         private string _unit = "";
-        private bool _showBorder = true, _showUpDown = true, _showDown, _drawImage, _readOnly;
-        private Image _upImage, _upPressImage, _downImage, _downPressImage, _textImage;
-        private int _pressed;           // 1 up button held, -1 down button held, 0 none
+        private bool _showBorder = true, _drawImage, _readOnly;
+        private Image _textImage;
 
         public event EventHandler ValueChanged;
 
@@ -29,7 +27,7 @@ namespace AppRes
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer
                 | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
-            UpDownKeyIncrement = LeftRightKeyIncrement = MouseWheelIncrement = ButtonIncrement = 1f;
+            UpDownKeyIncrement = LeftRightKeyIncrement = MouseWheelIncrement = 1f;
             txt.BorderStyle = BorderStyle.None;
             txt.KeyDown += new KeyEventHandler(txt_KeyDown);
             txt.Leave += delegate { Confirm(); };
@@ -63,10 +61,7 @@ namespace AppRes
 
         public float MouseWheelIncrement { get; set; }
 
-        /// <summary>Step of the up and down buttons.</summary>
-        public float ButtonIncrement { get; set; }
-
-        /// <summary>True blocks every user change: typing, keys, wheel and buttons.</summary>
+        /// <summary>True blocks every user change: typing, keys and wheel.</summary>
         public bool ReadOnly { get { return _readOnly; } set { _readOnly = value; txt.ReadOnly = value; } }
 
         public HorizontalAlignment TextAlign { get { return txt.TextAlign; } set { txt.TextAlign = value; } }
@@ -78,24 +73,22 @@ namespace AppRes
         /// <summary>Draws a one-pixel frame in ForeColor around the box.</summary>
         public bool ShowBorder { get { return _showBorder; } set { _showBorder = value; PerformLayout(); Invalidate(); } }
 
-        /// <summary>Shows the up and down buttons at the right.</summary>
-        public bool ShowUpDown { get { return _showUpDown; } set { _showUpDown = value; PerformLayout(); Invalidate(); } }
-
-        /// <summary>Shows the down button even when ShowUpDown is false.</summary>
-        public bool ShowDownButton { get { return _showDown; } set { _showDown = value; PerformLayout(); Invalidate(); } }
+        /// <summary>
+        /// Kept for the designer, which sets them all false: the box has no step buttons and
+        /// their images are not drawn.
+        /// </summary>
+        public bool ShowUpDown { get; set; }
+        public bool ShowDownButton { get; set; }
+        public float ButtonIncrement { get; set; }
+        public Image UpImage { get; set; }
+        public Image UpPressImage { get; set; }
+        public Image DownImage { get; set; }
+        public Image DownPressImage { get; set; }
 
         /// <summary>Draws TextImage behind the text area instead of TextBoxBackColor.</summary>
         public bool DrawImage { get { return _drawImage; } set { _drawImage = value; Invalidate(); } }
 
         public Image TextImage { get { return _textImage; } set { _textImage = value; Invalidate(); } }
-
-        public Image UpImage { get { return _upImage; } set { _upImage = value; Invalidate(); } }
-
-        public Image UpPressImage { get { return _upPressImage; } set { _upPressImage = value; Invalidate(); } }
-
-        public Image DownImage { get { return _downImage; } set { _downImage = value; Invalidate(); } }
-
-        public Image DownPressImage { get { return _downPressImage; } set { _downPressImage = value; Invalidate(); } }
         #endregion
 
         #region 数值
@@ -178,31 +171,11 @@ namespace AppRes
         }
         #endregion
 
-        #region 绘制与按钮
-        /// <summary>Up button rectangle; empty when hidden.</summary>
-        private Rectangle UpRect
-        {
-            get { return _showUpDown ? new Rectangle(Width - BtnWidth, 0, BtnWidth, Height / 2) : Rectangle.Empty; }
-        }
-
-        private Rectangle DownRect
-        {
-            get
-            {
-                if (_showUpDown) return new Rectangle(Width - BtnWidth, Height / 2, BtnWidth, Height - Height / 2);
-                return _showDown ? new Rectangle(Width - BtnWidth, 0, BtnWidth, Height) : Rectangle.Empty;
-            }
-        }
-
-        private Rectangle TextArea
-        {
-            get { return new Rectangle(0, 0, (_showUpDown || _showDown) ? Width - BtnWidth : Width, Height); }
-        }
-
+        #region 绘制
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            Rectangle r = TextArea;
+            Rectangle r = ClientRectangle;
             int pad = _showBorder ? 2 : 1;
             txt.SetBounds(r.X + pad, Math.Max(0, (r.Height - txt.Height) / 2), Math.Max(1, r.Width - 2 * pad), txt.Height);
         }
@@ -230,46 +203,11 @@ namespace AppRes
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
-            Rectangle r = TextArea;
+            Rectangle r = ClientRectangle;
             if (_drawImage && _textImage != null) g.DrawImage(_textImage, r);
             else using (SolidBrush b = new SolidBrush(txt.BackColor)) g.FillRectangle(b, r);
-            DrawButton(g, UpRect, _pressed == 1 ? _upPressImage : _upImage, true, _pressed == 1);
-            DrawButton(g, DownRect, _pressed == -1 ? _downPressImage : _downImage, false, _pressed == -1);
             if (_showBorder)
                 using (Pen p = new Pen(ForeColor)) g.DrawRectangle(p, 0, 0, Width - 1, Height - 1);
-        }
-
-        /// <summary>
-        /// Draws a step button from its image, or a grey box with a triangle when it has none.
-        /// </summary>
-        private void DrawButton(Graphics g, Rectangle r, Image img, bool up, bool pressed)
-        {
-            if (r.IsEmpty) return;
-            if (img != null) { g.DrawImage(img, r); return; }
-            using (SolidBrush b = new SolidBrush(pressed ? Color.FromArgb(24, 130, 198) : Color.FromArgb(70, 70, 70)))
-                g.FillRectangle(b, r);
-            int cx = r.X + r.Width / 2, cy = r.Y + r.Height / 2, s = Math.Min(r.Width, r.Height) / 3;
-            Point[] tri = up ? new Point[] { new Point(cx - s, cy + s / 2), new Point(cx + s, cy + s / 2), new Point(cx, cy - s / 2) }
-                             : new Point[] { new Point(cx - s, cy - s / 2), new Point(cx + s, cy - s / 2), new Point(cx, cy + s / 2) };
-            using (SolidBrush b = new SolidBrush(ForeColor)) g.FillPolygon(b, tri);
-        }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            _pressed = UpRect.Contains(e.Location) ? 1 : DownRect.Contains(e.Location) ? -1 : 0;
-            if (_pressed != 0)
-            {
-                Step(_pressed * ButtonIncrement);
-                Invalidate();
-            }
-            base.OnMouseDown(e);
-        }
-
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            _pressed = 0;
-            Invalidate();
-            base.OnMouseUp(e);
         }
         #endregion
     }
