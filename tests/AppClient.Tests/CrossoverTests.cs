@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using AppControl;
 using NUnit.Framework;
@@ -10,53 +8,10 @@ using NUnit.Framework;
 namespace AppClient.Tests
 {
     /// <summary>
-    /// What the crossover, level and preset tests share: rows, slider drags, pumping.
-    /// </summary>
-    public abstract class UserTest : PageTest
-    {
-        /// <summary>Presses the row of chn, which picks the channel of every page.</summary>
-        protected void SelectRow(string chn)
-        {
-            Mouse(Find<ChControl>(Main, chn), "OnMouseDown", 5, 5);
-        }
-
-        /// <summary>The slider inside a composite control (HlpControl, LevelBar, EqControl).</summary>
-        protected static MyNewTrackBar Bar(Control c)
-        {
-            return c.Controls.OfType<MyNewTrackBar>().First();
-        }
-
-        /// <summary>Presses the thumb of a vertical slider (Minimum at the bottom), moves it to v, lets go.</summary>
-        protected static void Drag(MyNewTrackBar bar, int v, bool release = true)
-        {
-            Func<int, int> y = p =>
-            {
-                float a = bar.Height - bar.IndentHeight - bar.TrackerSize.Height / 2f, b = bar.IndentHeight + bar.TrackerSize.Height / 2f;
-                return (int)Math.Round(a + (b - a) * (p - bar.Minimum) / (bar.Maximum - bar.Minimum));
-            };
-            Mouse(bar, "OnMouseDown", bar.Width / 2, y(bar.Value));
-            Mouse(bar, "OnMouseMove", bar.Width / 2, y(v));
-            if (release) Mouse(bar, "OnMouseUp", bar.Width / 2, y(v));
-        }
-
-        /// <summary>Pumps the UI until cond holds or ms have passed; returns cond.</summary>
-        protected static bool Pump(Func<bool> cond, int ms)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!cond() && sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(1);
-            }
-            return cond();
-        }
-    }
-
-    /// <summary>
     /// The crossover of Frm003 (mode, family, slope, sliders) and the filter handles of the graph.
     /// </summary>
     [TestFixture]
-    public class CrossoverTests : UserTest
+    public class CrossoverTests : PageTest
     {
         SelectButton Btn(string name)
         {

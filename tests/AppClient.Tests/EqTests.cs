@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -52,30 +51,6 @@ namespace AppClient.Tests
         void Drag(string on, Point p)
         {
             Mouse(Eq, on, p.X, p.Y);
-        }
-
-        /// <summary>Types text into the value box of eqc (characters as the window system sends them) and presses Enter.</summary>
-        static void TypeIn(EqControl eqc, string text)
-        {
-            TextBox txt = eqc.Controls.OfType<UpDownText>().First().Controls.OfType<TextBox>().First();
-            txt.Focus();
-            txt.SelectAll();
-            foreach (char ch in text)
-            {
-                object[] args = { Message.Create(txt.Handle, 0x0102, (IntPtr)ch, IntPtr.Zero) };
-                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txt, args);
-            }
-            Raise(txt, "OnKeyDown", new KeyEventArgs(Keys.Enter));
-        }
-
-        static void Pump(int ms)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
         }
 
         /// <summary>Frame f writes band of channel chn with the values of p, and the device took it.</summary>
@@ -142,7 +117,7 @@ namespace AppClient.Tests
             }
             Assert.AreEqual(7f, eqc.Gain, 0.5f);
             AssertFrame(Frames(1)[0], 0, 9, Band("Out0", 9));
-            Pump(400);
+            Pump(() => false, 400);
             Assert.AreEqual(1, StandIn.FramesSince(Mark).Count, "one frame for the whole drag");
             Mouse(bar, "OnMouseUp", 0, 0);
             Frames(2);
@@ -151,7 +126,7 @@ namespace AppClient.Tests
             Mouse(bar, "OnMouseUp", 0, 0);
             AssertFrame(Frames(3)[2], 0, 9, Band("Out0", 9));
             Assert.AreEqual(-8f, Band("Out0", 9).Gain, 0.5f);
-            Pump(400);
+            Pump(() => false, 400);
             Assert.AreEqual(3, StandIn.FramesSince(Mark).Count);
         }
 

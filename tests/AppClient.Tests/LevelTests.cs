@@ -11,7 +11,7 @@ namespace AppClient.Tests
     /// The gain page (Frm004), the delay page (Frm005) and the slider colours of every page.
     /// </summary>
     [TestFixture]
-    public class LevelTests : UserTest
+    public class LevelTests : PageTest
     {
         Control F4 { get { return Find<Form>(F3, "Frm004"); } }
         Control F5 { get { return Find<Form>(F3, "Frm005"); } }
@@ -25,16 +25,6 @@ namespace AppClient.Tests
         static SelectButton Button(LevelBar bar)
         {
             return bar.Controls.OfType<SelectButton>().First();
-        }
-
-        /// <summary>Presses the value box of a bar, types text and presses Enter.</summary>
-        static void Type(LevelBar bar, string text)
-        {
-            TextBox box = bar.Controls.OfType<UpDownText>().First().Controls.OfType<TextBox>().First();
-            Mouse(box, "OnMouseDown", 2, 2);
-            box.Text = text;
-            box.Modified = true;
-            Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
         }
 
         /// <summary>Gain frame (kind 4) as the device got it: command, value, mute and phase.</summary>
@@ -98,12 +88,12 @@ namespace AppClient.Tests
             Click(Find<SelectButton>(F3, "btn_Delay"));
             LevelBar bar = Level(F5, "Out2");
             Click(Find<SelectButton>(F5, "btn_cm"));
-            Type(bar, "343");
+            TypeIn(bar, "343");
             Assert.AreEqual(10f, Dev.DelayList["Out2"].Delay.Time, 0.001f);
             AssertDelay(Frames(1)[0], 2, 10f);
             Click(Find<SelectButton>(F5, "btn_inch"));
             Assert.AreEqual(135.04f, bar.Value, 0.001f);
-            Type(bar, "100");
+            TypeIn(bar, "100");
             AssertDelay(Frames(2)[1], 2, 254f / 34.3f);
             Click(Find<SelectButton>(F5, "btn_ms"));
             Assert.AreEqual(254f / 34.3f, bar.Value, 0.001f);
@@ -124,7 +114,7 @@ namespace AppClient.Tests
             Click(Find<SelectButton>(F3, "btn_Delay"));
             Click(Find<SelectButton>(F5, "link_Out1"));
             Click(Find<SelectButton>(F5, "link_Out2"));
-            Type(Level(F5, "Out0"), "4");
+            TypeIn(Level(F5, "Out0"), "4");
             Assert.AreEqual(new[] { 25f, 3f }, new[] { Level(F5, "Out1").Value, Level(F5, "Out2").Value });
             AssertDelay(Frames(3)[0], 0, 4f);
             AssertDelay(Frames(3)[1], 1, 25f);

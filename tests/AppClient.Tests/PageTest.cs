@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using AppControl;
 using DevOperate;
 using NUnit.Framework;
 
@@ -120,6 +121,8 @@ namespace AppClient.Tests
         public void CloseMain()
         {
             DataReceive.RecAckEvents -= OnAck;
+            // Frm003 hears every ack for good; the next test's acks must not reach this closed page.
+            DataReceive.RecAckEvents -= (RecAckHandler)Delegate.CreateDelegate(typeof(RecAckHandler), F3, "ReadForAck");
             Main.Close();
             Main.Dispose();
         }
@@ -204,6 +207,57 @@ namespace AppClient.Tests
             t.Dispose();
             Assert.IsNotNull(text, "no message box was shown");
             return text;
+        }
+
+        /// <summary>Presses the row of chn, which picks the channel of every page.</summary>
+        protected void SelectRow(string chn)
+        {
+            Mouse(Find<ChControl>(Main, chn), "OnMouseDown", 5, 5);
+        }
+
+        /// <summary>The slider inside a composite control (HlpControl, LevelBar, EqControl).</summary>
+        protected static MyNewTrackBar Bar(Control c)
+        {
+            return c.Controls.OfType<MyNewTrackBar>().First();
+        }
+
+        /// <summary>Presses the thumb of a vertical slider (Minimum at the bottom), moves it to v, lets go.</summary>
+        protected static void Drag(MyNewTrackBar bar, int v, bool release = true)
+        {
+            Func<int, int> y = p =>
+            {
+                float a = bar.Height - bar.IndentHeight - bar.TrackerSize.Height / 2f, b = bar.IndentHeight + bar.TrackerSize.Height / 2f;
+                return (int)Math.Round(a + (b - a) * (p - bar.Minimum) / (bar.Maximum - bar.Minimum));
+            };
+            Mouse(bar, "OnMouseDown", bar.Width / 2, y(bar.Value));
+            Mouse(bar, "OnMouseMove", bar.Width / 2, y(v));
+            if (release) Mouse(bar, "OnMouseUp", bar.Width / 2, y(v));
+        }
+
+        /// <summary>Pumps the UI until cond holds or ms have passed; returns cond.</summary>
+        protected static bool Pump(Func<bool> cond, int ms)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!cond() && sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(1);
+            }
+            return cond();
+        }
+
+        /// <summary>Types text into the value box inside host (characters as the window system sends them) and presses Enter.</summary>
+        protected static void TypeIn(Control host, string text)
+        {
+            TextBox txt = host.Controls.OfType<AppRes.UpDownText>().First().Controls.OfType<TextBox>().First();
+            txt.Focus();
+            txt.SelectAll();
+            foreach (char ch in text)
+            {
+                object[] args = { Message.Create(txt.Handle, 0x0102, (IntPtr)ch, IntPtr.Zero) };
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(txt, args);
+            }
+            Raise(txt, "OnKeyDown", new KeyEventArgs(Keys.Enter));
         }
     }
 }

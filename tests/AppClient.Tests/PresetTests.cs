@@ -13,7 +13,7 @@ namespace AppClient.Tests
     /// Presets on Frm003: save, overwrite, load, delete through Frm009, and offline refusal.
     /// </summary>
     [TestFixture]
-    public class PresetTests : UserTest
+    public class PresetTests : PageTest
     {
         SelectButton Btn(string name)
         {
