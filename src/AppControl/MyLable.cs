@@ -40,7 +40,10 @@ namespace AppControl
         }
     }
 
-    internal static class TextFlags
+    /// <summary>
+    /// Text placement shared by the drawn buttons and labels.
+    /// </summary>
+    public static class TextFlags
     {
         /// <summary>
         /// TextRenderer flags that place one line of text as the alignment says.
