@@ -213,13 +213,14 @@ namespace AppClient
 
         /// <summary>
         /// Title, box, slider and button from top to bottom; the button centred under the slider.
+        /// The travel ends 28 px above the button, leaving room for the page's link button (18 px).
         /// </summary>
         private void DoLayout()
         {
             int top = _textEnable ? _titleFont.Height + 2 : 0, boxH = Math.Max(18, upText.Font.Height + 2);
             int btnTop = Height - btn.Height - 2;
             upText.SetBounds(0, top, Width, boxH);
-            tBar.SetBounds(tBar.Left, top + boxH + 2, 15, Math.Max(1, btnTop - top - boxH - 6));
+            tBar.SetBounds(tBar.Left, top + boxH + 2, 15, Math.Max(1, btnTop - top - boxH - 30));
             btn.Location = new Point(tBar.Left - (btn.Width - tBar.Width) / 2, btnTop);
             Invalidate();
         }

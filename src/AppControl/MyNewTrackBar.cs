@@ -388,15 +388,16 @@ namespace AppControl
             // Groove from the Minimum end to the Maximum end, filled up to the thumb.
             RectangleF groove = Vertical ? new RectangleF(mid - Groove / 2, b, Groove, a - b)
                 : new RectangleF(a, mid - Groove / 2, b - a, Groove);
-            RectangleF fill = Vertical ? new RectangleF(groove.X, p, Groove, a - p)
-                : new RectangleF(a, groove.Y, p - a, Groove);
-            using (Brush br = new SolidBrush(_trackBarColor)) g.FillRectangle(br, fill);
+            RectangleF fill = Vertical ? new RectangleF(groove.X, p, Groove + 1, a - p)
+                : new RectangleF(a, groove.Y, p - a, Groove + 1);
             using (Pen pen = new Pen(_trackBorder)) g.DrawRectangle(pen, groove.X, groove.Y, groove.Width, groove.Height);
             using (Pen pen = new Pen(_trackInnerBorder))
                 g.DrawRectangle(pen, groove.X + 1, groove.Y + 1, groove.Width - 2, groove.Height - 2);
             if (!_hideTrackLine)
                 using (Pen pen = new Pen(_trackLineColor))
                     if (Vertical) g.DrawLine(pen, mid, b, mid, a); else g.DrawLine(pen, a, mid, b, mid);
+            // The fill covers the groove's edges and line, so the colour shows across its whole width.
+            using (Brush br = new SolidBrush(_trackBarColor)) g.FillRectangle(br, fill);
             if (_tickMultiple > 0 && _max > _min && Math.Abs(PosOf(_min + _tickMultiple) - a) >= 3)
                 using (Pen pen = new Pen(_tickColor))
                     for (long v = _min; v <= _max; v += _tickMultiple)

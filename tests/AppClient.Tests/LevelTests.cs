@@ -86,6 +86,9 @@ namespace AppClient.Tests
         public void DelayInCmOrInchIsStoredInMsAndItsButtonSendsThePhase()
         {
             Click(Find<SelectButton>(F3, "btn_Delay"));
+            // At 0 ms each thumb, at the bottom of its slider, lies wholly above its link button.
+            foreach (LevelBar b in Find<Control>(F5, "pnl").Controls.OfType<LevelBar>())
+                Assert.LessOrEqual(b.Top + Bar(b).Bottom, Find<SelectButton>(F5, "link_" + b.Name).Top, b.Name);
             LevelBar bar = Level(F5, "Out2");
             Click(Find<SelectButton>(F5, "btn_cm"));
             TypeIn(bar, "343");
@@ -132,6 +135,13 @@ namespace AppClient.Tests
             Assert.AreEqual(31 + 2 + 10 + 8, sliders.Length);
             foreach (Control s in sliders)
                 Assert.AreEqual(c, Bar(s).TrackBarColor, s.Name);
+            // The colour is drawn in the groove below the thumb of an EQ slider and of a gain bar.
+            foreach (MyNewTrackBar bar in new[] { Bar(sliders[0]), Bar(Level(F4, "Out0")) })
+                using (Bitmap bmp = new Bitmap(bar.Width, bar.Height))
+                {
+                    bar.DrawToBitmap(bmp, new Rectangle(Point.Empty, bar.Size));
+                    Assert.AreEqual(c.ToArgb(), bmp.GetPixel(bar.Width / 2, bar.Height - bar.TrackerSize.Height / 2 - 2).ToArgb(), bar.Parent.Name);
+                }
             Assert.IsTrue(Find<SelectButton>(F3, "btn_c3").Selected && !Find<SelectButton>(F3, "btn_c1").Selected);
         }
     }
