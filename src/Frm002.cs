@@ -310,20 +310,22 @@ namespace AppClient
                     Eq.SetOtherEq(chnIndex, _eqIndex, dm.PeqList[otherChn][_eqIndex].Peq.Type, dm.PeqList[otherChn][_eqIndex].Peq.Fc, dm.PeqList[otherChn][_eqIndex].Peq.Gain, dm.PeqList[otherChn][_eqIndex].Peq.Q, dm.PeqList[otherChn][_eqIndex].Peq.Bypass);
                 }
             }
+            // The timer keeps one band: a pending send of another band goes out first.
+            if (tm_Send.Enabled && tm_Send.EqIndex != _eqIndex) tm_Send_Elapsed(tm_Send, null);
             tm_Send.EqIndex = _eqIndex;
             tm_Send.Enabled = true;
         }
         private void tm_Send_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-            // Sends band _eqIndex as it stands when the timer fires, not tm_Send.EqIndex.
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][_eqIndex], 5, false);
+            // Sends the band that changed, tm_Send.EqIndex, as it stands when the timer fires.
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][tm_Send.EqIndex], 5, false);
             string otherChn = AppCommon.FindOtherChannel(_chn);
             if (otherChn != "")
             {
                 // The linked copy is taken again here so the frame carries the latest values.
-                dm.PeqList[otherChn][_eqIndex].Peq = dm.PeqList[_chn][_eqIndex].Peq.Clone() as Peq;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][_eqIndex], 5, false);
+                dm.PeqList[otherChn][tm_Send.EqIndex].Peq = dm.PeqList[_chn][tm_Send.EqIndex].Peq.Clone() as Peq;
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][tm_Send.EqIndex], 5, false);
             }
             // One-shot: the next change re-enables it.
             tm_Send.Enabled = false;
@@ -336,11 +338,12 @@ namespace AppClient
         void eqc_BarMouseUp(object sender, MouseEventArgs e)
         {
             // Stops any pending deferred send; the final value goes out right away below instead
-            // of after the timer delay.
-            tm_Send.Enabled = false;
+            // of after the timer delay. A pending send of another band goes out first.
             EqControl eq = sender as EqControl;
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
             int index = int.Parse(eq.Name.Replace("eqc_", ""));
+            if (tm_Send.Enabled && tm_Send.EqIndex != index) tm_Send_Elapsed(tm_Send, null);
+            tm_Send.Enabled = false;
             _eqIndex = index;
             dm.PeqList[_chn][_eqIndex].Peq.Gain = eq.Gain;
             dm.PeqList[_chn][_eqIndex].Peq.Bypass = eq.Bypass;
@@ -414,6 +417,7 @@ namespace AppClient
                     Eq.SetOtherEq(chnIndex, _eqIndex, dm.PeqList[otherChn][_eqIndex].Peq.Type, dm.PeqList[otherChn][_eqIndex].Peq.Fc, dm.PeqList[otherChn][_eqIndex].Peq.Gain, dm.PeqList[otherChn][_eqIndex].Peq.Q, dm.PeqList[otherChn][_eqIndex].Peq.Bypass);
                 }
             }
+            if (tm_Send.Enabled && tm_Send.EqIndex != index) tm_Send_Elapsed(tm_Send, null);
             tm_Send.EqIndex = index;
             tm_Send.Enabled = true;
         }

@@ -935,9 +935,6 @@ namespace AppClient
             // thread. Invoke needs a window handle, hence the check above.
             this.Invoke(new MethodInvoker(delegate
             {
-                // An ack with a non-zero error sends nothing further, so the sequence stops at
-                // that frame.
-                if (err != 0) return;
                 // This handler receives every ack of the device, including those for slider, type
                 // and save frames. It acts only while a preset load started in p_Click is running.
                 if (!_isRead) return;
@@ -950,8 +947,18 @@ namespace AppClient
                     break;
                 }
                 FrmBar frmBar = frm.Controls["FrmBar"] as FrmBar;
-                // An empty queue means the ack of the last frame, the load command, has arrived.
-                // The main form is then re-enabled and redrawn from the device model.
+                // An ack with a non-zero error ends the load at that frame: nothing further is
+                // sent and the model takes back the settings of slot 20 (PresetIndex keeps their
+                // frames out of the send queue).
+                if (err != 0)
+                {
+                    _tempDic.Clear();
+                    dev.PresetIndex = 20;
+                    AppCommon.GetPresetParam(CSysMess.CurDevRow, 6, 20);
+                }
+                // An empty queue means the ack of the last frame, the load command, has arrived,
+                // or the load has ended at a refused frame. The main form is then re-enabled and
+                // redrawn from the device model.
                 if (_tempDic.Count == 0)
                 {
                     dev.PresetIndex = 0;
@@ -1045,6 +1052,7 @@ namespace AppClient
             {
                 components.Dispose();
             }
+            DataReceive.RecAckEvents -= ReadForAck;
             base.Dispose(disposing);
         }
         private void InitializeComponent()

@@ -109,15 +109,17 @@ namespace AppClient
             }
 
             // Nothing is sent here. The timer sends the last dragged channel after 200 ms, so
-            // rapid changes do not each produce a frame. Channel is overwritten, so only the
-            // latest bar is sent.
+            // rapid changes do not each produce a frame. A pending send of another bar goes out
+            // before Channel is overwritten.
+            if (tm_Send.Enabled && tm_Send.Channel != level.Name) tm_Send_Elapsed(tm_Send, null);
             tm_Send.Channel = level.Name;
             tm_Send.Enabled = true;
         } 
         private void level_BarMouseUp(object sender, MouseEventArgs e)
         {
             // Stop any pending timer send before sending the final value directly, so the release
-            // is not followed by a duplicate frame.
+            // is not followed by a duplicate frame; a pending send of another bar goes out first.
+            if (tm_Send.Enabled && tm_Send.Channel != ((LevelBar)sender).Name) tm_Send_Elapsed(tm_Send, null);
             tm_Send.Enabled = false;
             LevelBar level = (LevelBar)sender;
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
@@ -145,7 +147,9 @@ namespace AppClient
 
         private void level_MuteButtonClick(object sender, EventArgs e)
         {
-            // Mute is sent at once, so a pending timer send is cancelled first.
+            // Mute is sent at once with the gain, so a pending timer send of this bar is cancelled
+            // first; one of another bar goes out first.
+            if (tm_Send.Enabled && tm_Send.Channel != ((LevelBar)sender).Name) tm_Send_Elapsed(tm_Send, null);
             tm_Send.Enabled = false;
             LevelBar level = (LevelBar)sender;
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;

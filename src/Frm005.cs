@@ -96,9 +96,9 @@ namespace AppClient
         }
 
         /// <summary>
-        /// Runs for every value change of a bar, including changes this handler makes to linked
-        /// bars. The offset is taken in the displayed unit before the stored time is overwritten;
-        /// reversing those steps would make it zero.
+        /// Runs for every value change a user makes on a bar; setting a linked bar's Value here
+        /// raises nothing. The offset is taken in the displayed unit before the stored time is
+        /// overwritten; reversing those steps would make it zero.
         /// </summary>
         private void level_ValueChanged(object sender, EventArgs e)
         {
@@ -154,8 +154,9 @@ namespace AppClient
                     }
                 }
             }
-            // Only the last changed channel name is kept for the timer. Linked channels are sent
-            // from the list when the timer fires, not from here.
+            // The timer keeps one channel: a pending send of another bar goes out first. Linked
+            // channels are sent from the list when the timer fires, not from here.
+            if (tm_Send.Enabled && tm_Send.Channel != orChn.Name) tm_Send_Elapsed(tm_Send, null);
             tm_Send.Channel = orChn.Name;
             tm_Send.Enabled = true;
         }
@@ -166,9 +167,8 @@ namespace AppClient
 
         private void level_MuteButtonClick(object sender, EventArgs e)
         {
-            // Cancels any pending delay send before the phase frame goes out; the delay already
-            // written to DevMess is not sent by this handler.
-            tm_Send.Enabled = false;
+            // A pending delay send goes out before the phase frame.
+            if (tm_Send.Enabled) tm_Send_Elapsed(tm_Send, null);
 
             LevelBar orChn = sender as LevelBar;
             DevMess deviceData = CSysMess.CurDevRow["mess"] as DevMess;

@@ -121,8 +121,6 @@ namespace AppClient.Tests
         public void CloseMain()
         {
             DataReceive.RecAckEvents -= OnAck;
-            // Frm003 hears every ack for good; the next test's acks must not reach this closed page.
-            DataReceive.RecAckEvents -= (RecAckHandler)Delegate.CreateDelegate(typeof(RecAckHandler), F3, "ReadForAck");
             Main.Close();
             Main.Dispose();
         }

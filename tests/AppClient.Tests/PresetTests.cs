@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using AppControl;
+using DevOperate;
 using NUnit.Framework;
 
 namespace AppClient.Tests
@@ -108,6 +109,25 @@ namespace AppClient.Tests
             Assert.AreEqual(0f, Dev.Aarhive[20].GainList["Out0"].Value, "slot 20 keeps the settings from before");
             Pump(() => false, 300);
             Assert.AreEqual(283, StandIn.FramesSince(Mark).Count, "each frame sent once");
+        }
+
+        [Test]
+        public void ALoadTheDeviceRefusesStopsThereAndGivesTheSettingsBack()
+        {
+            Save(2, DialogResult.OK);
+            Click(Btn("btn_Read"));
+            Frames(1);
+            Dev.GainList["Out0"].Gain.Value = -12f;
+            Mark = StandIn.Count;
+            Answers(() => Click(Btn("P_2")), DialogResult.Yes);
+            // The device answers the first frame of the load with an error.
+            RecAckHandler ack = (RecAckHandler)typeof(DataReceive).GetField("RecAckEvents", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            ack(CSysMess.CurDevRow["guid"].ToString(), 4);
+            Assert.IsTrue(F2.Enabled && F3.Enabled, "window given back");
+            Assert.IsNull(Main.Controls["FrmBar"], "progress bar closed");
+            Assert.AreEqual(-12f, Dev.GainList["Out0"].Gain.Value, "the settings from before the load");
+            Pump(() => false, 300);
+            Assert.AreEqual(1, StandIn.FramesSince(Mark).Count, "nothing sent after the refused frame");
         }
 
         [Test]
