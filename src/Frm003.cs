@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
-using System.IO.Ports;
 using System.Data;
 using DevOperate;
 
@@ -25,15 +24,15 @@ namespace AppClient
         /// <summary>
         /// false while saving presets, true while loading them.
         /// </summary>
-        bool _rw = false;
+        bool _readMode = false;
         /// <summary>
         /// true while a preset load sequence is waiting for acks.
         /// </summary>
-        bool _isRead = false;
+        bool _loading = false;
         /// <summary>
         /// Frames of the preset load, sent one per acknowledged frame.
         /// </summary>
-        Queue<DevOperate.DataFrame> _tempDic = new Queue<DevOperate.DataFrame>();
+        Queue<DataFrame> _loadFrames = new Queue<DataFrame>();
         int PresetLoadNo { get; set; }
 
         private System.ComponentModel.IContainer components = null;
@@ -129,53 +128,45 @@ namespace AppClient
 
             foreach (var item in pnl_Type.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton btn = ct as SelectButton;
+                if (!(item is SelectButton)) continue;
+                SelectButton btn = item as SelectButton;
                 btn.Click += new EventHandler(type_Click);
             }
             foreach (var item in pnl_H.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton btn = ct as SelectButton;
-                btn.Click += new EventHandler(hv_Click);
+                if (!(item is SelectButton)) continue;
+                SelectButton btn = item as SelectButton;
+                btn.Click += new EventHandler(hpSlope_Click);
             }
             foreach (var item in pnl_L.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton btn = ct as SelectButton;
-                btn.Click += new EventHandler(lv_Click);
+                if (!(item is SelectButton)) continue;
+                SelectButton btn = item as SelectButton;
+                btn.Click += new EventHandler(lpSlope_Click);
             }
             foreach (var item in pnl_Cro.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton btn = ct as SelectButton;
+                if (!(item is SelectButton)) continue;
+                SelectButton btn = item as SelectButton;
                 btn.Click += new EventHandler(mode_Click);
             }
             foreach (var item in pnl_preset.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton btn = ct as SelectButton;
-                btn.Click += new EventHandler(p_Click);
+                if (!(item is SelectButton)) continue;
+                SelectButton btn = item as SelectButton;
+                btn.Click += new EventHandler(preset_Click);
             }
             foreach (var item in pnl_color.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-
-                SelectButton btn = ct as SelectButton;
-                ct.Click += new EventHandler(c_Click);
+                if (!(item is SelectButton)) continue;
+                SelectButton btn = item as SelectButton;
+                btn.Click += new EventHandler(color_Click);
             }
             tmHlp.Elapsed += new System.Timers.ElapsedEventHandler(tmHlp_Elapsed);
             DataReceive.RecAckEvents += ReadForAck;
         }
         public void InitilFrom()
         {
-            DevMess dev = (CSysMess.CurDevRow["mess"] as DevMess);
             // This sets the field, not Chn, so hosted forms are not told here. RefreshForm passes
             // _chn to them.
             _chn = "Out0";
@@ -188,27 +179,26 @@ namespace AppClient
             // such as "ButterWorth_12dB". A row must match and the text must contain '|', or the
             // indexing below throws.
             DataRow[] rows = dt.Select("module='HPF' and chntype='Out' and parmname='Type' ");
-            string s = rows[0]["fixedval"].ToString().Replace("\n", "");
-            string[] ss = s.Split(new char[] { '|' });
-            string[] hltps = ss[0].Split(new char[] { ',' });
+            string[] typeLists = rows[0]["fixedval"].ToString().Replace("\n", "").Split(new char[] { '|' });
+            string[] hltps = typeLists[0].Split(new char[] { ',' });
             hltpList = hltps.ToList<string>();
-            EqhltpList = ss[1].Split(new char[] { ',' }).ToList<string>();
+            EqhltpList = typeLists[1].Split(new char[] { ',' }).ToList<string>();
             foreach (var t in hltps)
             {
                 // Each family list keeps the order of hltpList, so its first entry is the slope
                 // type_Click falls back to.
-                string[] ts = t.Split(new char[] { '_' });
-                if (ts[0].Equals("ButterWorth"))
+                string[] familyAndSlope = t.Split(new char[] { '_' });
+                if (familyAndSlope[0].Equals("ButterWorth"))
                 {
-                    bwList.Add(ts[1]);
+                    bwList.Add(familyAndSlope[1]);
                 }
-                else if (ts[0].Equals("Bessel"))
+                else if (familyAndSlope[0].Equals("Bessel"))
                 {
-                    bsList.Add(ts[1]);
+                    bsList.Add(familyAndSlope[1]);
                 }
-                else if (ts[0].Equals("Linkwitz"))
+                else if (familyAndSlope[0].Equals("Linkwitz"))
                 {
-                    lwList.Add(ts[1]);
+                    lwList.Add(familyAndSlope[1]);
                 }
             }
         }
@@ -268,9 +258,9 @@ namespace AppClient
                 // The preset number is the suffix of the button name, not its caption. "P_5" gives
                 // 5 and indexes PresetFlag[5], while its text reads "POS4". Renaming a button
                 // changes the slot it uses.
-                string[] s = btn.Name.Split(new char[] { '_' });
-                int i = int.Parse(s[1]);
-                if (!_rw)
+                string[] nameParts = btn.Name.Split(new char[] { '_' });
+                int i = int.Parse(nameParts[1]);
+                if (!_readMode)
                 {
                     btn.Selected = (dev.PresetFlag[i] == 1);
                     btn.SelectedImage = Properties.Resources.save;
@@ -302,16 +292,13 @@ namespace AppClient
             hlp_L.Value = dev.LpfList[_chn].Hlpf.Fc;
             // Type is an index into hltpList. The click handlers write Type using the same list
             // order.
-            string hti = hltpList[dev.HpfList[_chn].Hlpf.Type];
-            string lti = hltpList[dev.LpfList[_chn].Hlpf.Type];
-            string[] hts = hti.Split(new char[] { '_' });
-            string[] lts = lti.Split(new char[] { '_' });
+            string[] hpParts = hltpList[dev.HpfList[_chn].Hlpf.Type].Split(new char[] { '_' });
+            string[] lpParts = hltpList[dev.LpfList[_chn].Hlpf.Type].Split(new char[] { '_' });
             foreach (var item in pnl_Type.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton btn = ct as SelectButton;
-                if (btn.Name.Contains(hts[0]))
+                if (!(item is SelectButton)) continue;
+                SelectButton btn = item as SelectButton;
+                if (btn.Name.Contains(hpParts[0]))
                 {
                     btn.Selected = true;
                 }
@@ -322,10 +309,9 @@ namespace AppClient
             }
             foreach (var item in pnl_H.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton btn = ct as SelectButton;
-                if (btn.Name.Contains(hts[1]))
+                if (!(item is SelectButton)) continue;
+                SelectButton btn = item as SelectButton;
+                if (btn.Name.Contains(hpParts[1]))
                 {
                     btn.Selected = true;
                 }
@@ -336,16 +322,14 @@ namespace AppClient
                 // A slope button is enabled only if "Family_Slope" exists for the current family.
                 // With Bessel, btnH_42dB is enabled only if "Bessel_42dB" is listed.
                 string t = btn.Name.Split(new char[] { '_' })[1];
-                string h = hts[0] + "_" + t;
-                int index = hltpList.IndexOf(h);
-                btn.IsEnabled = index >= 0;
+                string h = hpParts[0] + "_" + t;
+                btn.IsEnabled = hltpList.IndexOf(h) >= 0;
             }
             foreach (var item in pnl_L.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton btn = ct as SelectButton;
-                if (btn.Name.Contains(lts[1]))
+                if (!(item is SelectButton)) continue;
+                SelectButton btn = item as SelectButton;
+                if (btn.Name.Contains(lpParts[1]))
                 {
                     btn.Selected = true;
                 }
@@ -356,9 +340,8 @@ namespace AppClient
                 string t = btn.Name.Split(new char[] { '_' })[1];
                 // Low-pass slopes are checked against the high-pass family. type_Click and
                 // mode_Click always give both filters the same family.
-                string h = hts[0] + "_" + t;
-                int index = hltpList.IndexOf(h);
-                btn.IsEnabled = index >= 0;
+                string h = hpParts[0] + "_" + t;
+                btn.IsEnabled = hltpList.IndexOf(h) >= 0;
             }
             // The sliders and slope buttons are usable only when Bypass is exactly 0.
             hlp_H.Enabled = dev.HpfList[_chn].Hlpf.Bypass == 0;
@@ -378,8 +361,8 @@ namespace AppClient
             Frm002 frm = (AppCommon.OpenForm["Frm002"] as Frm002);
             // High-pass Fc is clamped to at most the low-pass Fc. The low-pass handler clamps the
             // other way, so HP never sits above LP.
-            if (Convert.ToUInt32(hlp_H.Value) > dev.LpfList[_chn].Hlpf.Fc) hlp_H.Value = dev.LpfList[_chn].Hlpf.Fc;
-            dev.HpfList[_chn].Hlpf.Fc = Convert.ToUInt32(hlp_H.Value);
+            if (hlp_H.Value > dev.LpfList[_chn].Hlpf.Fc) hlp_H.Value = dev.LpfList[_chn].Hlpf.Fc;
+            dev.HpfList[_chn].Hlpf.Fc = hlp_H.Value;
             // FindOtherChannel returns "" when the channel has no linked partner. Otherwise the
             // partner takes the same value.
             string ch = AppCommon.FindOtherChannel(_chn);
@@ -397,8 +380,8 @@ namespace AppClient
         {
             DevMess dev = (CSysMess.CurDevRow["mess"] as DevMess);
             Frm002 frm = (AppCommon.OpenForm["Frm002"] as Frm002);
-            if (Convert.ToUInt32(hlp_L.Value) < dev.HpfList[_chn].Hlpf.Fc) hlp_L.Value = dev.HpfList[_chn].Hlpf.Fc;
-            dev.LpfList[_chn].Hlpf.Fc = Convert.ToUInt32(hlp_L.Value);
+            if (hlp_L.Value < dev.HpfList[_chn].Hlpf.Fc) hlp_L.Value = dev.HpfList[_chn].Hlpf.Fc;
+            dev.LpfList[_chn].Hlpf.Fc = hlp_L.Value;
             string ch = AppCommon.FindOtherChannel(_chn);
             if (ch != "")
             {
@@ -461,73 +444,70 @@ namespace AppClient
             SelectButton btn = sender as SelectButton;
             foreach (var item in pnl_Type.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton tbtn = ct as SelectButton;
-                tbtn.Selected = ((btn.Name == tbtn.Name) ? true : false);
+                if (!(item is SelectButton)) continue;
+                SelectButton tbtn = item as SelectButton;
+                tbtn.Selected = (btn.Name == tbtn.Name);
             }
-            string[] ss = btn.Name.Split(new char[] { '_' });
+            string[] nameParts = btn.Name.Split(new char[] { '_' });
             DevMess dev = (CSysMess.CurDevRow["mess"] as DevMess);
-            string h = "";
+            string hpSlope = "";
             foreach (var item in pnl_H.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton tbtn = ct as SelectButton;
+                if (!(item is SelectButton)) continue;
+                SelectButton tbtn = item as SelectButton;
                 if (!tbtn.Selected) continue;
-                h = tbtn.Name.Split(new char[] { '_' })[1];
+                hpSlope = tbtn.Name.Split(new char[] { '_' })[1];
                 break;
             }
-            string hh = ss[1] + "_" + h;
-            int hi = hltpList.IndexOf(hh);
+            string hpType = nameParts[1] + "_" + hpSlope;
+            int hpIndex = hltpList.IndexOf(hpType);
             // If the new family lacks the current slope, its first listed slope is used. For
             // example, when "Bessel_42dB" is missing, "Bessel_" + bsList[0] is taken.
-            if (hi < 0)
+            if (hpIndex < 0)
             {
-                switch (ss[1])
+                switch (nameParts[1])
                 {
                     case "ButterWorth":
-                        hh = ss[1] + "_" + bwList[0];
+                        hpType = nameParts[1] + "_" + bwList[0];
                         break;
                     case "Bessel":
-                        hh = ss[1] + "_" + bsList[0];
+                        hpType = nameParts[1] + "_" + bsList[0];
                         break;
                     case "Linkwitz":
-                        hh = ss[1] + "_" + lwList[0];
+                        hpType = nameParts[1] + "_" + lwList[0];
                         break;
                 }
             }
-            hi = hltpList.IndexOf(hh);
-            dev.HpfList[_chn].Hlpf.Type = (byte)hi;
-            string l = "";
+            hpIndex = hltpList.IndexOf(hpType);
+            dev.HpfList[_chn].Hlpf.Type = (byte)hpIndex;
+            string lpSlope = "";
             foreach (var item in pnl_L.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton tbtn = ct as SelectButton;
+                if (!(item is SelectButton)) continue;
+                SelectButton tbtn = item as SelectButton;
                 if (!tbtn.Selected) continue;
-                l = tbtn.Name.Split(new char[] { '_' })[1];
+                lpSlope = tbtn.Name.Split(new char[] { '_' })[1];
                 break;
             }
-            string ll = ss[1] + "_" + l;
-            int li = hltpList.IndexOf(ll);
-            if (li < 0)
+            string lpType = nameParts[1] + "_" + lpSlope;
+            int lpIndex = hltpList.IndexOf(lpType);
+            if (lpIndex < 0)
             {
-                switch (ss[1])
+                switch (nameParts[1])
                 {
                     case "ButterWorth":
-                        ll = ss[1] + "_" + bwList[0];
+                        lpType = nameParts[1] + "_" + bwList[0];
                         break;
                     case "Bessel":
-                        ll = ss[1] + "_" + bsList[0];
+                        lpType = nameParts[1] + "_" + bsList[0];
                         break;
                     case "Linkwitz":
-                        ll = ss[1] + "_" + lwList[0];
+                        lpType = nameParts[1] + "_" + lwList[0];
                         break;
                 }
             }
-            li = hltpList.IndexOf(ll);
-            dev.LpfList[_chn].Hlpf.Type = (byte)li;
+            lpIndex = hltpList.IndexOf(lpType);
+            dev.LpfList[_chn].Hlpf.Type = (byte)lpIndex;
             FrameBuild.BuildFrame(CSysMess.CurDevRow, dev.HpfList[_chn]);
             FrameBuild.BuildFrame(CSysMess.CurDevRow, dev.LpfList[_chn]);
             string ch = AppCommon.FindOtherChannel(_chn);
@@ -544,26 +524,23 @@ namespace AppClient
             frm.RefreshHlp();
             RefreshHlp();
         }
-        void lv_Click(object sender, EventArgs e)
+        void lpSlope_Click(object sender, EventArgs e)
         {
             SelectButton btn = sender as SelectButton;
             DevMess dev = (CSysMess.CurDevRow["mess"] as DevMess);
             foreach (var item in pnl_L.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton sbtn = ct as SelectButton;
+                if (!(item is SelectButton)) continue;
+                SelectButton sbtn = item as SelectButton;
                 // Disabled slope buttons keep their selection state.
                 if (!sbtn.IsEnabled) continue;
-                sbtn.Selected = ((btn.Name == sbtn.Name) ? true : false);
+                sbtn.Selected = (btn.Name == sbtn.Name);
             }
-            string[] ss = btn.Name.Split(new char[] { '_' });
-            string t = ss[1];
+            string t = btn.Name.Split(new char[] { '_' })[1];
             foreach (var item in pnl_Type.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton sbtn = ct as SelectButton;
+                if (!(item is SelectButton)) continue;
+                SelectButton sbtn = item as SelectButton;
                 if (!sbtn.Selected) continue;
                 // t becomes "Family_Slope", for example "ButterWorth" + "_" + "12dB".
                 t = sbtn.Name.Split(new char[] { '_' })[1] + "_" + t;
@@ -581,25 +558,22 @@ namespace AppClient
             Frm002 frm = (AppCommon.OpenForm["Frm002"] as Frm002);
             frm.RefreshHlp();
         }
-        void hv_Click(object sender, EventArgs e)
+        void hpSlope_Click(object sender, EventArgs e)
         {
             SelectButton btn = sender as SelectButton;
             DevMess dev = (CSysMess.CurDevRow["mess"] as DevMess);
             foreach (var item in pnl_H.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton sbtn = ct as SelectButton;
+                if (!(item is SelectButton)) continue;
+                SelectButton sbtn = item as SelectButton;
                 if (!sbtn.IsEnabled) continue;
-                sbtn.Selected = ((btn.Name == sbtn.Name) ? true : false);
+                sbtn.Selected = (btn.Name == sbtn.Name);
             }
-            string[] ss = btn.Name.Split(new char[] { '_' });
-            string t = ss[1];
+            string t = btn.Name.Split(new char[] { '_' })[1];
             foreach (var item in pnl_Type.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton sbtn = ct as SelectButton;
+                if (!(item is SelectButton)) continue;
+                SelectButton sbtn = item as SelectButton;
                 if (!sbtn.Selected) continue;
                 t =sbtn.Name.Split(new char[] { '_' })[1] + "_" + t;
                 break;
@@ -622,10 +596,9 @@ namespace AppClient
             DevMess dev = (CSysMess.CurDevRow["mess"] as DevMess);
             foreach (var item in pnl_Cro.Controls)
             {
-                Control ct = item as Control;
-                if (!(ct is SelectButton)) continue;
-                SelectButton sbtn = ct as SelectButton;
-                sbtn.Selected = ((btn.Name == sbtn.Name) ? true : false);
+                if (!(item is SelectButton)) continue;
+                SelectButton sbtn = item as SelectButton;
+                sbtn.Selected = (btn.Name == sbtn.Name);
             }
             switch (btn.Text)
             {
@@ -689,9 +662,8 @@ namespace AppClient
                     break;
             }
             // Any mode change resets both filters to ButterWorth_12dB.
-            string aa = "ButterWorth_12dB";
             // If that entry is missing, IndexOf gives -1, which the byte cast turns into 255.
-            int hi = hltpList.IndexOf(aa);
+            int hi = hltpList.IndexOf("ButterWorth_12dB");
             dev.HpfList[_chn].Hlpf.Type = (byte)hi;
             dev.LpfList[_chn].Hlpf.Type = (byte)hi;
             FrameBuild.BuildFrame(CSysMess.CurDevRow, dev.HpfList[_chn]);
@@ -713,7 +685,7 @@ namespace AppClient
         private void btn_Write_Click(object sender, EventArgs e)
         {
             // Write mode enables every slot so that an empty one can be saved.
-            _rw = false;
+            _readMode = false;
             DevMess dev = (CSysMess.CurDevRow["mess"] as DevMess);
             btn_Read.Selected = false;
             btn_Write.Selected = true;
@@ -723,8 +695,8 @@ namespace AppClient
                 if (!(item is SelectButton)) continue;
                 SelectButton btn = item as SelectButton;
                 btn.IsEnabled = true;
-                string[] ss = btn.Name.Split(new char[] { '_' });
-                int i = int.Parse(ss[1]);
+                string[] nameParts = btn.Name.Split(new char[] { '_' });
+                int i = int.Parse(nameParts[1]);
                 btn.Selected = (dev.PresetFlag[i] == 1);
                 btn.SelectedImage = Properties.Resources.save;
                 btn.SelectHoverImage = Properties.Resources.save;
@@ -734,7 +706,7 @@ namespace AppClient
         }
         private void btn_Read_Click(object sender, EventArgs e)
         {
-            _rw = true;
+            _readMode = true;
             btn_Write.Selected = false;
             btn_Read.Selected = true;
             btn_Del.Visible = true;
@@ -744,8 +716,8 @@ namespace AppClient
                 if (!(item is SelectButton)) continue;
                 SelectButton btn = item as SelectButton;
                 if (!btn.IsEnabled) continue;
-                string[] ss = btn.Name.Split(new char[] { '_' });
-                int i = int.Parse(ss[1]);
+                string[] nameParts = btn.Name.Split(new char[] { '_' });
+                int i = int.Parse(nameParts[1]);
                 btn.IsEnabled = dev.PresetFlag[i] != 0;
                 if (!btn.IsEnabled) continue;
                 btn.Selected = (dev.PresetFlag[i] == 1);
@@ -761,15 +733,14 @@ namespace AppClient
                 }
             }
         }
-        private void p_Click(object sender, EventArgs e)
+        private void preset_Click(object sender, EventArgs e)
         {
             SelectButton btn = sender as SelectButton;
             // The button is marked at once, so every early return below must restore the marks
             // from PresetFlag.
             btn.Selected = true;
-            string s = btn.Name;
-            string[] ss = s.Split(new char[] { '_' });
-            int i = int.Parse(ss[1]);
+            string[] nameParts = btn.Name.Split(new char[] { '_' });
+            int i = int.Parse(nameParts[1]);
             DevMess dev = (CSysMess.CurDevRow["mess"] as DevMess);
             if (!dev.Online)
             {
@@ -777,7 +748,7 @@ namespace AppClient
                 AppCommon.ShowTips("M0008");
                 return;
             }
-            if (!_rw)
+            if (!_readMode)
             {
                 // Confirmation is asked only when the slot already holds a preset.
                 if (dev.PresetFlag[i] == 1)
@@ -789,24 +760,22 @@ namespace AppClient
                             if (!(ctr is SelectButton)) continue;
                             SelectButton b = ctr as SelectButton;
                             if (!b.IsEnabled) continue;
-                            string str = b.Name;
-                            string[] sss = str.Split(new char[] { '_' });
-                            int ii = int.Parse(sss[1]);
-                            b.Selected = (dev.PresetFlag[ii] == 1);
+                            string[] otherParts = b.Name.Split(new char[] { '_' });
+                            int slot = int.Parse(otherParts[1]);
+                            b.Selected = (dev.PresetFlag[slot] == 1);
                             b.SelectedImage = Properties.Resources.save;
                             b.SelectHoverImage = Properties.Resources.save;
                         }
                         return;
                     }
                 }
-                ProPresetSave rw = new ProPresetSave();
-                rw.PresetNo = (byte)i;
+                ProPresetSave save = new ProPresetSave();
+                save.PresetNo = (byte)i;
                 // The name is sent as the UTF-8 bytes of the button caption.
-                rw.PresetName = System.Text.Encoding.GetEncoding("utf-8").GetBytes(btn.Text);
-                DevArchive s1 = AppCommon.BuildArchive(CSysMess.CurDevRow);
-                dev.Aarhive[i] = s1;
+                save.PresetName = System.Text.Encoding.GetEncoding("utf-8").GetBytes(btn.Text);
+                dev.Aarhive[i] = AppCommon.BuildArchive(CSysMess.CurDevRow);
                 dev.ArchiveNames[i] = btn.Text;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, rw, 0x0009, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, save, 0x0009, false);
                 // Flag 1 marks the slot as used, which keeps it enabled in read mode.
                 dev.PresetFlag[i] = 1;
                 AppCommon.ShowTips("M0010");
@@ -820,11 +789,10 @@ namespace AppClient
                         if (!(ctr is SelectButton)) continue;
                         SelectButton b = ctr as SelectButton;
                         if (!b.IsEnabled) continue;
-                        string str = b.Name;
-                        string[] sss = str.Split(new char[] { '_' });
-                        int ii = int.Parse(sss[1]);
-                        b.Selected = (dev.PresetFlag[ii] == 1);
-                        if (dev.BootPreset == ii)
+                        string[] otherParts = b.Name.Split(new char[] { '_' });
+                        int slot = int.Parse(otherParts[1]);
+                        b.Selected = (dev.PresetFlag[slot] == 1);
+                        if (dev.BootPreset == slot)
                         {
                             b.SelectedImage = Properties.Resources.load;
                             b.SelectHoverImage = Properties.Resources.load;
@@ -841,20 +809,18 @@ namespace AppClient
                 // buttons only use slots 2 to 9.
                 dev.Aarhive[20] = AppCommon.BuildArchive(CSysMess.CurDevRow);
 
-                _tempDic.Clear();
+                _loadFrames.Clear();
                 PresetLoadNo = i;
                 // PresetIndex holds the preset number only while the frames are built. It is back
                 // to 0 before any frame is sent.
                 dev.PresetIndex = (byte)PresetLoadNo;
                 dev.BootPreset = (uint)i;
-                _tempDic = AppCommon.GetPresetParam(CSysMess.CurDevRow, 6, (byte)i);
+                _loadFrames = AppCommon.GetPresetParam(CSysMess.CurDevRow, 6, (byte)i);
 
-                ProPresetLoad px = new ProPresetLoad();
-                px.LoadNo = (uint)i;
-                PresetLoadNo = i;
-                DataFrame df1 = FrameBuild.BuildFrame(CSysMess.CurDevRow, px,0x000a);
+                ProPresetLoad load = new ProPresetLoad();
+                load.LoadNo = (uint)i;
                 // The load command goes last, after all parameter frames of the preset.
-                _tempDic.Enqueue(df1);
+                _loadFrames.Enqueue(FrameBuild.BuildFrame(CSysMess.CurDevRow, load, 0x000a));
 
                 dev.PresetIndex = 0;
 
@@ -872,13 +838,13 @@ namespace AppClient
                     FrmBar frmBar = frm.Controls["FrmBar"] as FrmBar;
                     // Maximum is taken before the first Dequeue, so it includes every parameter
                     // frame plus the load command.
-                    frmBar.Maximum = _tempDic.Count;
-                    _isRead = true;
+                    frmBar.Maximum = _loadFrames.Count;
+                    _loading = true;
                     frm.SetEnable(false);
                     // Only the first frame is sent here. Each successful ack in ReadForAck sends
                     // the next, so the device receives the load sequence strictly one frame at a
                     // time.
-                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                    DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_loadFrames.Dequeue());
                 }
                 else
                 {
@@ -904,15 +870,15 @@ namespace AppClient
         /// <summary>
         ///下面颜色按钮公用事件，通过IColorForm接口回传消息到界面。
         /// </summary>
-        private void c_Click(object sender, EventArgs e)
+        private void color_Click(object sender, EventArgs e)
         {
             SelectButton btn = sender as SelectButton;
             // Tag holds "r,g,b" in decimal. btn_c1's "167,117,175" gives
             // Color.FromArgb(167,117,175), the sliders' default track colour.
-            string[] ss = btn.Tag.ToString().Split(new char[] { ',' });
-            int r = int.Parse(ss[0]);
-            int g = int.Parse(ss[1]);
-            int b = int.Parse(ss[2]);
+            string[] rgb = btn.Tag.ToString().Split(new char[] { ',' });
+            int r = int.Parse(rgb[0]);
+            int g = int.Parse(rgb[1]);
+            int b = int.Parse(rgb[2]);
             Color c = Color.FromArgb(r, g, b);
             // Every open form that implements IColorForm is recoloured, this one included.
             foreach (var item in AppCommon.OpenForm.Keys)
@@ -925,7 +891,7 @@ namespace AppClient
             {
                 if (!(item is SelectButton)) continue;
                 SelectButton b1 = item as SelectButton;
-                b1.Selected = ((b1.Name == btn.Name) ? true : false);
+                b1.Selected = (b1.Name == btn.Name);
             }
         }
         void ReadForAck(string key, uint err)
@@ -936,8 +902,8 @@ namespace AppClient
             this.Invoke(new MethodInvoker(delegate
             {
                 // This handler receives every ack of the device, including those for slider, type
-                // and save frames. It acts only while a preset load started in p_Click is running.
-                if (!_isRead) return;
+                // and save frames. It acts only while a preset load started in preset_Click is running.
+                if (!_loading) return;
                 DevMess dev = (CSysMess.CurDevRow["mess"] as DevMess);
                 FrmMain frm = null;
                 foreach (Form item in Application.OpenForms)
@@ -952,19 +918,19 @@ namespace AppClient
                 // frames out of the send queue).
                 if (err != 0)
                 {
-                    _tempDic.Clear();
+                    _loadFrames.Clear();
                     dev.PresetIndex = 20;
                     AppCommon.GetPresetParam(CSysMess.CurDevRow, 6, 20);
                 }
                 // An empty queue means the ack of the last frame, the load command, has arrived,
                 // or the load has ended at a refused frame. The main form is then re-enabled and
                 // redrawn from the device model.
-                if (_tempDic.Count == 0)
+                if (_loadFrames.Count == 0)
                 {
                     dev.PresetIndex = 0;
                     dev.BootPreset = (uint)PresetLoadNo;
                     frm.SetEnable(true);
-                    _isRead = false;
+                    _loading = false;
                     frm.RefreshForm();
                     frmBar.Close();
                     return;
@@ -974,8 +940,8 @@ namespace AppClient
                     // Progress counts acknowledged frames. With 10 queued frames Maximum is 10;
                     // after the first send 9 remain, so the first ack shows 1, and the ack that
                     // finds the queue empty closes the bar.
-                    frmBar.BarValue = frmBar.Maximum - _tempDic.Count;
-                    DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                    frmBar.BarValue = frmBar.Maximum - _loadFrames.Count;
+                    DataSend.DevFrameList[key].Enqueue(_loadFrames.Dequeue());
                 }
             }));
         }
@@ -1007,8 +973,8 @@ namespace AppClient
                 if (!(item is SelectButton)) continue;
                 SelectButton btn = item as SelectButton;
                 if (!btn.IsEnabled) continue;
-                string[] ss = btn.Name.Split(new char[] { '_' });
-                int i = int.Parse(ss[1]);
+                string[] nameParts = btn.Name.Split(new char[] { '_' });
+                int i = int.Parse(nameParts[1]);
                 btn.IsEnabled = dev.PresetFlag[i] != 0;
                 if (!btn.IsEnabled) continue;
                 btn.Selected = (dev.PresetFlag[i] == 1);
