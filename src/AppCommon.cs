@@ -33,23 +33,6 @@ namespace AppClient
         public static List<string> GainLink = new List<string>();
 
         /// <summary>
-        /// One row per output: chn (name) and spk (speaker type of its channel mode).
-        /// </summary>
-        public static DataTable OutSetDt
-        {
-            get
-            {
-                DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-                DataTable dt = new DataTable();
-                dt.Columns.Add("chn", typeof(string));
-                dt.Columns.Add("spk", typeof(byte));
-                foreach (KeyValuePair<string, DevChMode> item in dm.ChModeList)
-                    dt.Rows.Add(item.Key, item.Value.ChMode.Speaker);
-                return dt;
-            }
-        }
-
-        /// <summary>
         /// The channel linked to chn, or "" when it has no partner.
         /// </summary>
         public static string FindOtherChannel(string chn)

@@ -790,7 +790,7 @@ namespace AppClient
             this.Eq.FormStyle = AppControl.EqualizerList.EqStyle.PEQ;
             hlpItem1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(199)))), ((int)(((byte)(210)))), ((int)(((byte)(216)))));
             hlpItem1.Bypass = 0;
-            hlpItem1.Fc = ((ushort)(0));
+            hlpItem1.Fc = ((uint)(0u));
             hlpItem1.HlpIndex = 0;
             hlpItem1.HorL = "H";
             hlpItem1.IsSelect = false;
@@ -804,7 +804,7 @@ namespace AppClient
             hlpItem1.Visible = true;
             hlpItem2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(199)))), ((int)(((byte)(210)))), ((int)(((byte)(216)))));
             hlpItem2.Bypass = 0;
-            hlpItem2.Fc = ((ushort)(0));
+            hlpItem2.Fc = ((uint)(0u));
             hlpItem2.HlpIndex = 0;
             hlpItem2.HorL = "L";
             hlpItem2.IsSelect = false;

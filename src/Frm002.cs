@@ -132,29 +132,27 @@ namespace AppClient
             DataTable dt = CSysMess.CurDevRow["defdt"] as DataTable;
             DataRow[] rows = dt.Select("module='HPF' and chntype='Out' and parmname='Type' ");
             // Newlines are stripped first, so the stored value may be wrapped over several lines.
-            string temp = rows[0]["fixedval"].ToString().Replace("\n", "");
-            string[] tarr, hltparr; 
+            string fixedval = rows[0]["fixedval"].ToString().Replace("\n", "");
             // The value has the form "names|codes". Both parts are comma lists in the same order,
             // so a filter's Type is an index into both hltpList and EqhltpList.
-            tarr = temp.Split('|');
-            string s1 = tarr[0];
-            hltpList = s1.Split(',').ToList<string>();
-            EqhltpList = tarr[1].Split(',').ToList<string>();
+            string[] namesAndCodes = fixedval.Split('|');
+            hltpList = namesAndCodes[0].Split(',').ToList<string>();
+            EqhltpList = namesAndCodes[1].Split(',').ToList<string>();
             foreach (string str in hltpList)
             {
                 // Each name is "Family_Slope". For example "Bessel_12" adds "12" to bsList.
                 // Families other than the three below are ignored.
-                hltparr = str.Split('_');
-                switch (hltparr[0])
+                string[] familyAndSlope = str.Split('_');
+                switch (familyAndSlope[0])
                 {
                     case "ButterWorth":
-                        bwList.Add(hltparr[1]);
+                        bwList.Add(familyAndSlope[1]);
                         break;
                     case "Bessel":
-                        bsList.Add(hltparr[1]);
+                        bsList.Add(familyAndSlope[1]);
                         break;
                     case "Linkwitz":
-                        lwList.Add(hltparr[1]);
+                        lwList.Add(familyAndSlope[1]);
                         break;
                     default:
                         break;
@@ -229,8 +227,8 @@ namespace AppClient
             foreach (Control cont in pnl_Eqc.Controls)
             {
                 if (!(cont is EqControl)) continue;
-                EqControl eq= cont as EqControl;
-                eq.TrackBarColor = c;
+                EqControl slider= cont as EqControl;
+                slider.TrackBarColor = c;
             }
         }
 
@@ -243,8 +241,8 @@ namespace AppClient
             foreach (Control cont in pnl_Eqc.Controls)
             {
                 if (!(cont is EqControl)) continue;
-                EqControl eq = cont as EqControl;
-                eq.ValueType = EqControl.ChangeType.Fc;
+                EqControl slider = cont as EqControl;
+                slider.ValueType = EqControl.ChangeType.Fc;
             }
         }
 
@@ -257,8 +255,8 @@ namespace AppClient
             foreach (Control cont in pnl_Eqc.Controls)
             {
                 if (!(cont is EqControl)) continue;
-                EqControl eq = cont as EqControl;
-                eq.ValueType = EqControl.ChangeType.Q;
+                EqControl slider = cont as EqControl;
+                slider.ValueType = EqControl.ChangeType.Q;
             }
         }
 
@@ -271,8 +269,8 @@ namespace AppClient
             foreach (Control cont in pnl_Eqc.Controls)
             {
                 if(!(cont is EqControl)) continue;
-                EqControl eq = cont as EqControl;
-                eq.ValueType = EqControl.ChangeType.Gain;
+                EqControl slider = cont as EqControl;
+                slider.ValueType = EqControl.ChangeType.Gain;
             }
         }
 
@@ -286,13 +284,12 @@ namespace AppClient
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
             // Model, curve and linked channel are updated on every move. The frame itself waits
             // for tm_Send so a drag does not send one frame per step.
-            EqControl eq = sender as EqControl;
-            int index = int.Parse(eq.Name.Replace("eqc_", ""));
-            _eqIndex = index;
-            dm.PeqList[_chn][_eqIndex].Peq.Gain = eq.Gain;
-            dm.PeqList[_chn][_eqIndex].Peq.Bypass = eq.Bypass;
-            dm.PeqList[_chn][_eqIndex].Peq.Fc = eq.Fc;
-            dm.PeqList[_chn][_eqIndex].Peq.Q = eq.Q;
+            EqControl slider = sender as EqControl;
+            _eqIndex = int.Parse(slider.Name.Replace("eqc_", ""));
+            dm.PeqList[_chn][_eqIndex].Peq.Gain = slider.Gain;
+            dm.PeqList[_chn][_eqIndex].Peq.Bypass = slider.Bypass;
+            dm.PeqList[_chn][_eqIndex].Peq.Fc = slider.Fc;
+            dm.PeqList[_chn][_eqIndex].Peq.Q = slider.Q;
             Eq.SetEq(_eqIndex, dm.PeqList[_chn][_eqIndex].Peq.Type, dm.PeqList[_chn][_eqIndex].Peq.Fc, dm.PeqList[_chn][_eqIndex].Peq.Gain, dm.PeqList[_chn][_eqIndex].Peq.Q, dm.PeqList[_chn][_eqIndex].Peq.Bypass);
             // A band's own bypass button changes the all-bypassed state too.
             _eqBypass = dm.PeqList[_chn].All(b => b.Peq.Bypass != 0);
@@ -306,7 +303,7 @@ namespace AppClient
                 dm.PeqList[otherChn][_eqIndex].Peq = dm.PeqList[_chn][_eqIndex].Peq.Clone() as Peq;
                 if (_filterList.Contains(otherChn))//其他设备的传入
                 {
-                    int chnIndex = int.Parse(otherChn.Replace("Out", "").ToString());
+                    int chnIndex = int.Parse(otherChn.Replace("Out", ""));
                     Eq.SetOtherEq(chnIndex, _eqIndex, dm.PeqList[otherChn][_eqIndex].Peq.Type, dm.PeqList[otherChn][_eqIndex].Peq.Fc, dm.PeqList[otherChn][_eqIndex].Peq.Gain, dm.PeqList[otherChn][_eqIndex].Peq.Q, dm.PeqList[otherChn][_eqIndex].Peq.Bypass);
                 }
             }
@@ -319,13 +316,13 @@ namespace AppClient
         {
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
             // Sends the band that changed, tm_Send.EqIndex, as it stands when the timer fires.
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][tm_Send.EqIndex], 5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][tm_Send.EqIndex], (ushort)Cmd.DevGain, false);
             string otherChn = AppCommon.FindOtherChannel(_chn);
             if (otherChn != "")
             {
                 // The linked copy is taken again here so the frame carries the latest values.
                 dm.PeqList[otherChn][tm_Send.EqIndex].Peq = dm.PeqList[_chn][tm_Send.EqIndex].Peq.Clone() as Peq;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][tm_Send.EqIndex], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][tm_Send.EqIndex], (ushort)Cmd.DevGain, false);
             }
             // One-shot: the next change re-enables it.
             tm_Send.Enabled = false;
@@ -339,26 +336,26 @@ namespace AppClient
         {
             // Stops any pending deferred send; the final value goes out right away below instead
             // of after the timer delay. A pending send of another band goes out first.
-            EqControl eq = sender as EqControl;
+            EqControl slider = sender as EqControl;
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-            int index = int.Parse(eq.Name.Replace("eqc_", ""));
+            int index = int.Parse(slider.Name.Replace("eqc_", ""));
             if (tm_Send.Enabled && tm_Send.EqIndex != index) tm_Send_Elapsed(tm_Send, null);
             tm_Send.Enabled = false;
             _eqIndex = index;
-            dm.PeqList[_chn][_eqIndex].Peq.Gain = eq.Gain;
-            dm.PeqList[_chn][_eqIndex].Peq.Bypass = eq.Bypass;
-            dm.PeqList[_chn][_eqIndex].Peq.Fc = eq.Fc;
-            dm.PeqList[_chn][_eqIndex].Peq.Q = eq.Q;
+            dm.PeqList[_chn][_eqIndex].Peq.Gain = slider.Gain;
+            dm.PeqList[_chn][_eqIndex].Peq.Bypass = slider.Bypass;
+            dm.PeqList[_chn][_eqIndex].Peq.Fc = slider.Fc;
+            dm.PeqList[_chn][_eqIndex].Peq.Q = slider.Q;
             Eq.SetEq(_eqIndex, dm.PeqList[_chn][_eqIndex].Peq.Type, dm.PeqList[_chn][_eqIndex].Peq.Fc, dm.PeqList[_chn][_eqIndex].Peq.Gain, dm.PeqList[_chn][_eqIndex].Peq.Q, dm.PeqList[_chn][_eqIndex].Peq.Bypass);
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][_eqIndex], 5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][_eqIndex], (ushort)Cmd.DevGain, false);
             string otherChn = AppCommon.FindOtherChannel(_chn);
             if (otherChn != "")
             {
                 dm.PeqList[otherChn][_eqIndex].Peq = dm.PeqList[_chn][_eqIndex].Peq.Clone() as Peq;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][_eqIndex], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][_eqIndex], (ushort)Cmd.DevGain, false);
                 if (_filterList.Contains(otherChn))//鼠标拖动其他设备的传入
                 {
-                    int chnIndex = int.Parse(otherChn.Replace("Out", "").ToString());
+                    int chnIndex = int.Parse(otherChn.Replace("Out", ""));
                     Eq.SetOtherEq(chnIndex, _eqIndex, dm.PeqList[otherChn][_eqIndex].Peq.Type, dm.PeqList[otherChn][_eqIndex].Peq.Fc, dm.PeqList[otherChn][_eqIndex].Peq.Gain, dm.PeqList[otherChn][_eqIndex].Peq.Q, dm.PeqList[otherChn][_eqIndex].Peq.Bypass);
                 }
             }
@@ -366,10 +363,8 @@ namespace AppClient
 
         void eqc_MouseDown(object sender, MouseEventArgs e)
         {
-            DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-            EqControl eq = sender as EqControl;
-            int index = int.Parse(eq.Name.Replace("eqc_", ""));
-            _eqIndex = index;
+            EqControl slider = sender as EqControl;
+            _eqIndex = int.Parse(slider.Name.Replace("eqc_", ""));
             Eq.CurrEqIndex = _eqIndex;
             Eq.SelectType = EqualizerList.Select.Peq;
             foreach (Control cont in pnl_Eqc.Controls)
@@ -377,18 +372,18 @@ namespace AppClient
                 if (!(cont is EqControl)) continue;
                 EqControl eqc = cont as EqControl;
                 // Only the pressed slider stays active.
-                eqc.Activity = eqc.Name == eq.Name;
+                eqc.Activity = eqc.Name == slider.Name;
             }
         }
 
         void eqc_GotFocus(object sender, EventArgs e)
         {
-            EqControl eq = sender as EqControl;
+            EqControl slider = sender as EqControl;
             foreach (Control cont in pnl_Eqc.Controls)
             {
                 if (!(cont is EqControl)) continue;
                 EqControl eqc = cont as EqControl;
-                eqc.Activity = eqc.Name == eq.Name;
+                eqc.Activity = eqc.Name == slider.Name;
             }
         }
 
@@ -401,10 +396,10 @@ namespace AppClient
             dm.PeqList[_chn][index].Peq.Gain = Eq.MainPeqList[index].Gain;
             dm.PeqList[_chn][index].Peq.Q = Eq.MainPeqList[index].Q;
             dm.PeqList[_chn][index].Peq.Type = Eq.MainPeqList[index].Type;
-            EqControl eq = pnl_Eqc.Controls["eqc_" + Eq.CurrEqIndex] as EqControl;
-            eq.Fc = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Fc;
-            eq.Gain = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Gain;
-            eq.Q = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Q;
+            EqControl slider = pnl_Eqc.Controls["eqc_" + Eq.CurrEqIndex] as EqControl;
+            slider.Fc = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Fc;
+            slider.Gain = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Gain;
+            slider.Q = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Q;
             string otherChn = AppCommon.FindOtherChannel(_chn);
             if (otherChn != "")
             {
@@ -413,7 +408,7 @@ namespace AppClient
                 dm.PeqList[otherChn][_eqIndex].Peq = dm.PeqList[_chn][_eqIndex].Peq.Clone() as Peq;
                 if (_filterList.Contains(otherChn))//鼠标拖动其他设备的传入
                 {
-                    int chnIndex = int.Parse(otherChn.Replace("Out", "").ToString());
+                    int chnIndex = int.Parse(otherChn.Replace("Out", ""));
                     Eq.SetOtherEq(chnIndex, _eqIndex, dm.PeqList[otherChn][_eqIndex].Peq.Type, dm.PeqList[otherChn][_eqIndex].Peq.Fc, dm.PeqList[otherChn][_eqIndex].Peq.Gain, dm.PeqList[otherChn][_eqIndex].Peq.Q, dm.PeqList[otherChn][_eqIndex].Peq.Bypass);
                 }
             }
@@ -425,16 +420,14 @@ namespace AppClient
         //当鼠标从窗体内某点按下时使能
         private void Eq_EqPressed(object sender, EventArgs e)
         {
-            DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-            int index = Eq.CurrEqIndex;
-            _eqIndex = index;
-            EqControl eq = pnl_Eqc.Controls["eqc_" + Eq.CurrEqIndex] as EqControl;
+            _eqIndex = Eq.CurrEqIndex;
+            EqControl slider = pnl_Eqc.Controls["eqc_" + Eq.CurrEqIndex] as EqControl;
             // Every control in pnl_Eqc is cast to EqControl without a type check, so the panel
             // must hold only EqControls.
             foreach (Control cont in pnl_Eqc.Controls)
             {
                 EqControl eqc = cont as EqControl;
-                eqc.Activity = eqc.Name == eq.Name;
+                eqc.Activity = eqc.Name == slider.Name;
                 if (eqc.Activity) eqc.Focus(); //获取焦点
             }
         }
@@ -454,15 +447,15 @@ namespace AppClient
             dm.PeqList[_chn][index].Peq.Type = Eq.MainPeqList[index].Type;
             // Release on the curve sends at once. tm_Send is not stopped here, so a pending
             // deferred send can still follow.
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][index], 5, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][index], (ushort)Cmd.DevGain, false);
             string otherChn = AppCommon.FindOtherChannel(_chn);
             if (otherChn != "")
             {
                 dm.PeqList[otherChn][_eqIndex].Peq = dm.PeqList[_chn][_eqIndex].Peq.Clone() as Peq;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][index], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][index], (ushort)Cmd.DevGain, false);
                 if (_filterList.Contains(otherChn))//鼠标拖动其他设备的传入
                 {
-                    int chnIndex = int.Parse(otherChn.Replace("Out", "").ToString());
+                    int chnIndex = int.Parse(otherChn.Replace("Out", ""));
                     Eq.SetOtherEq(chnIndex, _eqIndex, dm.PeqList[otherChn][_eqIndex].Peq.Type, dm.PeqList[otherChn][_eqIndex].Peq.Fc, dm.PeqList[otherChn][_eqIndex].Peq.Gain, dm.PeqList[otherChn][_eqIndex].Peq.Q, dm.PeqList[otherChn][_eqIndex].Peq.Bypass);
                 }
             }
@@ -470,21 +463,19 @@ namespace AppClient
         private void Eq_HlpMoved(object sender, EventArgs e)
         {
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-            DataRow[] drs = AppCommon.OutSetDt.Select("chn='" + _chn + "'");
-            // The HorL of the selected filter handle decides which list is written. Index 0 of
-            // MainHLpList is the high-pass and index 1 is the low-pass.
-            byte type = Convert.ToByte(drs[0]["spk"]);
             // Frm003 must already be in AppCommon.OpenForm, or frm is null at RefreshFc.
             Frm003 frm = AppCommon.OpenForm["Frm003"] as Frm003;
             string otherChn = AppCommon.FindOtherChannel(_chn);
 
+            // The HorL of the selected filter handle decides which list is written. Index 0 of
+            // MainHLpList is the high-pass and index 1 is the low-pass.
             if (Eq.SelectedHlpItem.HorL == "H")
             {
                 dm.HpfList[_chn].Hlpf.Fc = (uint)Eq.MainHLpList[0].Fc;
                 if (otherChn != "")
                 {
                     dm.HpfList[otherChn].Hlpf.Fc = dm.HpfList[_chn].Hlpf.Fc;
-                    int index = int.Parse(otherChn.Replace("Out", "").ToString());
+                    int index = int.Parse(otherChn.Replace("Out", ""));
                     // The linked overlay is drawn only when that channel is shown. The model copy
                     // above is made either way.
                     if (Eq.HLpList.ContainsKey(index))
@@ -500,11 +491,11 @@ namespace AppClient
                 if (otherChn != "")
                 {
                     dm.LpfList[otherChn].Hlpf.Fc = dm.LpfList[_chn].Hlpf.Fc;
-                    int index = int.Parse(otherChn.Replace("Out", "").ToString());
+                    int index = int.Parse(otherChn.Replace("Out", ""));
                     if (Eq.HLpList.ContainsKey(index))
                     {
-                        byte hpType = Convert.ToByte(EqhltpList[dm.LpfList[otherChn].Hlpf.Type], 16);
-                        Eq.SetOtherHlp(index, "L",dm.LpfList[otherChn].Hlpf.Fc, hpType, dm.LpfList[otherChn].Hlpf.Bypass);
+                        byte lpType = Convert.ToByte(EqhltpList[dm.LpfList[otherChn].Hlpf.Type], 16);
+                        Eq.SetOtherHlp(index, "L",dm.LpfList[otherChn].Hlpf.Fc, lpType, dm.LpfList[otherChn].Hlpf.Bypass);
                     }
                 }
             }
@@ -524,12 +515,12 @@ namespace AppClient
                 dm.HpfList[_chn].Hlpf.Fc = (uint)Eq.MainHLpList[0].Fc;
                 // Release sends the filter frame at once, then mirrors Fc and sends it to the
                 // linked channel.
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpfList[_chn], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpfList[_chn], (ushort)Cmd.DevGain, false);
                 if (otherChn != "")
                 {
                     dm.HpfList[otherChn].Hlpf.Fc = dm.HpfList[_chn].Hlpf.Fc;
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpfList[otherChn], 5, false);
-                    int index = int.Parse(otherChn.Replace("Out", "").ToString());
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpfList[otherChn], (ushort)Cmd.DevGain, false);
+                    int index = int.Parse(otherChn.Replace("Out", ""));
                     if (Eq.HLpList.ContainsKey(index))
                     {
                         byte hpType = Convert.ToByte(EqhltpList[dm.HpfList[otherChn].Hlpf.Type], 16);
@@ -541,16 +532,16 @@ namespace AppClient
             else
             {
                 dm.LpfList[_chn].Hlpf.Fc = (uint)Eq.MainHLpList[1].Fc;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpfList[_chn], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpfList[_chn], (ushort)Cmd.DevGain, false);
                 if (otherChn != "")
                 {
                     dm.LpfList[otherChn].Hlpf.Fc = dm.LpfList[_chn].Hlpf.Fc;
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpfList[otherChn], 5, false);
-                    int index = int.Parse(otherChn.Replace("Out", "").ToString());
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpfList[otherChn], (ushort)Cmd.DevGain, false);
+                    int index = int.Parse(otherChn.Replace("Out", ""));
                     if (Eq.HLpList.ContainsKey(index))
                     {
-                        byte hpType = Convert.ToByte(EqhltpList[dm.LpfList[otherChn].Hlpf.Type], 16);
-                        Eq.SetOtherHlp(index, "L", dm.LpfList[otherChn].Hlpf.Fc, hpType, dm.LpfList[otherChn].Hlpf.Bypass);
+                        byte lpType = Convert.ToByte(EqhltpList[dm.LpfList[otherChn].Hlpf.Type], 16);
+                        Eq.SetOtherHlp(index, "L", dm.LpfList[otherChn].Hlpf.Fc, lpType, dm.LpfList[otherChn].Hlpf.Bypass);
                     }
                 }
             }
@@ -574,18 +565,18 @@ namespace AppClient
             string otherChn = AppCommon.FindOtherChannel(_chn);
             if (tmHlp.HlpfType == "H")
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpfList[_chn], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpfList[_chn], (ushort)Cmd.DevGain, false);
                 if (otherChn != "")
                 {
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpfList[otherChn], 5, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpfList[otherChn], (ushort)Cmd.DevGain, false);
                 }
             }
             else
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpfList[_chn], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpfList[_chn], (ushort)Cmd.DevGain, false);
                 if (otherChn != "")
                 {
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpfList[otherChn], 5, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpfList[otherChn], (ushort)Cmd.DevGain, false);
                 }
             }
             tmHlp.Enabled = false;
@@ -606,11 +597,11 @@ namespace AppClient
             for (int i = 0; i < dm.PeqList[_chn].Length; i++)
             {
                 dm.PeqList[_chn][i].Peq.Bypass = _eqBypass ? (byte)1 : (byte)0;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][i], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][i], (ushort)Cmd.DevGain, false);
                 if (otherChn != "")
                 {
                     dm.PeqList[otherChn][i].Peq = dm.PeqList[_chn][i].Peq.Clone() as Peq;
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][i], 5, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][i], (ushort)Cmd.DevGain, false);
                 }
                 EqControl eqc = pnl_Eqc.Controls["eqc_" + i] as EqControl;
                 if (eqc == null)
@@ -623,7 +614,6 @@ namespace AppClient
                 // switched off.
                 if (dm.PeqList[_chn][i].Peq.Bypass == 0) _eqBypass = false;
                 Eq.SetEqBypass(i, dm.PeqList[_chn][i].Peq.Bypass);
-                eqc.Bypass = dm.PeqList[_chn][i].Peq.Bypass;
             }
             Eq.AllByPass = _eqBypass;
             btn_Bypass.Selected = _eqBypass;
@@ -638,31 +628,27 @@ namespace AppClient
             // The Fc default is a comma list with one frequency per band. It needs at least as
             // many entries as the channel has bands.
             DataRow[] rows = dt.Select("module='PEQ' and chntype='Out' and parmname='Fc'");
-            string temp = rows[0]["defvalue"].ToString();
-            string[] nodearr = temp.Split(',');
+            string[] defaultFcs = rows[0]["defvalue"].ToString().Split(',');
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-            string findByPass = "module='PEQ' and chntype='Out'";
-            rows = dt.Select("module='PEQ' and chntype='Out' and parmname='Fc'");
-            temp = rows[0]["defvalue"].ToString();
-            string[] ninearr = temp.Split(',');
+            string peqFilter = "module='PEQ' and chntype='Out'";
             string otherChn = AppCommon.FindOtherChannel(_chn);
             for (int i = 0; i < dm.PeqList[_chn].Length; i++)
             {
                 // Bypass, Gain, Q and Type have a single default each, applied to every band.
-                DataRow[] drs = dt.Select(findByPass + " and parmname='Bypass'");
+                DataRow[] drs = dt.Select(peqFilter + " and parmname='Bypass'");
                 dm.PeqList[_chn][i].Peq.Bypass = Convert.ToByte(drs[0]["defvalue"].ToString());
-                dm.PeqList[_chn][i].Peq.Fc = Convert.ToUInt32(ninearr[i]);
-                DataRow[] drgain = dt.Select(findByPass + " and parmname='Gain'");
+                dm.PeqList[_chn][i].Peq.Fc = Convert.ToUInt32(defaultFcs[i]);
+                DataRow[] drgain = dt.Select(peqFilter + " and parmname='Gain'");
                 dm.PeqList[_chn][i].Peq.Gain = float.Parse(drgain[0]["defvalue"].ToString());
-                DataRow[] drQ = dt.Select(findByPass + " and parmname='Q'");
+                DataRow[] drQ = dt.Select(peqFilter + " and parmname='Q'");
                 dm.PeqList[_chn][i].Peq.Q = float.Parse(drQ[0]["defvalue"].ToString());
-                DataRow[] drtype = dt.Select(findByPass + " and parmname='Type'");
+                DataRow[] drtype = dt.Select(peqFilter + " and parmname='Type'");
                 dm.PeqList[_chn][i].Peq.Type = Convert.ToByte(drtype[0]["defvalue"].ToString());
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][i], 5, false);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[_chn][i], (ushort)Cmd.DevGain, false);
                 if (otherChn != "")
                 {
                     dm.PeqList[otherChn][i].Peq = dm.PeqList[_chn][i].Peq.Clone() as Peq;
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][i], 5, false);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.PeqList[otherChn][i], (ushort)Cmd.DevGain, false);
                 }
                 EqControl eqc = pnl_Eqc.Controls["eqc_" + i] as EqControl;
                 if (eqc == null)
@@ -742,19 +728,19 @@ namespace AppClient
 
             foreach (string item in outlist)
             {
-                int chnIndex = int.Parse(item.Replace("Out", "").ToString());
+                int chnIndex = int.Parse(item.Replace("Out", ""));
                 // The current channel is drawn as the main curve, not as an overlay.
                 if (item != _chn)
                 {
                     // Overlay filters are an [H, L] pair, matching the "H" and "L" calls below.
-                    AppControl.EqualizerList.Hlp[] hlps = { new AppControl.EqualizerList.Hlp(), new AppControl.EqualizerList.Hlp() };
+                    EqualizerList.Hlp[] hlps = { new EqualizerList.Hlp(), new EqualizerList.Hlp() };
                     hlps[1].Type = 1;
                     Eq.HLpList.Add(chnIndex, hlps);
                     byte hpType = Convert.ToByte(EqhltpList[dm.HpfList[item].Hlpf.Type], 16);
                     byte lpType = Convert.ToByte(EqhltpList[dm.LpfList[item].Hlpf.Type], 16);
                     Eq.SetOtherHlp(chnIndex, "H",dm.HpfList[item].Hlpf.Fc, hpType, dm.HpfList[item].Hlpf.Bypass);
                     Eq.SetOtherHlp(chnIndex, "L",dm.LpfList[item].Hlpf.Fc, lpType, dm.LpfList[item].Hlpf.Bypass);
-                    AppControl.EqualizerList.Peq[] peqs = new AppControl.EqualizerList.Peq[dm.PeqList[item].Length];
+                    EqualizerList.Peq[] peqs = new EqualizerList.Peq[dm.PeqList[item].Length];
                     Eq.PeqList.Add(chnIndex, peqs);
                     for (int j = 0; j < dm.PeqList[item].Length; j++)
                     {
