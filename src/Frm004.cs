@@ -53,7 +53,6 @@ namespace AppClient
         #region ----- IForm 成员 -----
         public void InitilFrom()
         {
-            DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             // Matches the designer, where Out0 starts with Activity set.
             _chn = "Out0";
         }
@@ -126,7 +125,7 @@ namespace AppClient
             if (mess.GainList.ContainsKey(level.Name))
             {
                 mess.GainList[level.Name].Gain.Value = level.Value;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[level.Name], 5);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[level.Name], (ushort)Cmd.DevGain);
 
                 string otherName = AppCommon.FindOtherChannel(AppCommon.GainLink, level.Name);
                 if (otherName != "")
@@ -134,7 +133,7 @@ namespace AppClient
                     mess.GainList[otherName].Gain.Value = level.Value;
                     LevelBar levelOther = (LevelBar)pnl.Controls[otherName];
                     levelOther.Value = level.Value;
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[otherName], 5);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[otherName], (ushort)Cmd.DevGain);
                 }
             }
             else
@@ -157,7 +156,7 @@ namespace AppClient
             if (mess.GainList.ContainsKey(level.Name))
             {
                 mess.GainList[level.Name].Gain.Mute = level.MuteValue;
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[level.Name], 5);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[level.Name], (ushort)Cmd.DevGain);
 
                 string otherName = AppCommon.FindOtherChannel(AppCommon.GainLink, level.Name);
                 if (otherName != "")
@@ -165,7 +164,7 @@ namespace AppClient
                     mess.GainList[otherName].Gain.Mute = level.MuteValue;
                     LevelBar levelOther = (LevelBar)pnl.Controls[otherName];
                     levelOther.MuteValue = level.MuteValue;
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[otherName], 5);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[otherName], (ushort)Cmd.DevGain);
                 }
             }
             else
@@ -209,12 +208,12 @@ namespace AppClient
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             if (mess.GainList.ContainsKey(tm_Send.Channel))
             {
-                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[tm_Send.Channel], 5);
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[tm_Send.Channel], (ushort)Cmd.DevGain);
 
                 string otherName = AppCommon.FindOtherChannel(AppCommon.GainLink, tm_Send.Channel);
                 if (otherName != "")
                 {
-                    FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[otherName], 5);
+                    FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[otherName], (ushort)Cmd.DevGain);
                 }
             }
             else

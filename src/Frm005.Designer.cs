@@ -330,7 +330,7 @@ namespace AppClient
             this.btn_inch.Text = "INCH";
             this.btn_inch.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btn_inch.ToolTipText = null;
-            this.btn_inch.Click += new System.EventHandler(this.uint_Click);
+            this.btn_inch.Click += new System.EventHandler(this.unit_Click);
             // 
             // btn_cm
             // 
@@ -353,7 +353,7 @@ namespace AppClient
             this.btn_cm.Text = "CM";
             this.btn_cm.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btn_cm.ToolTipText = null;
-            this.btn_cm.Click += new System.EventHandler(this.uint_Click);
+            this.btn_cm.Click += new System.EventHandler(this.unit_Click);
             // 
             // btn_ms
             // 
@@ -376,7 +376,7 @@ namespace AppClient
             this.btn_ms.Text = "MS";
             this.btn_ms.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btn_ms.ToolTipText = null;
-            this.btn_ms.Click += new System.EventHandler(this.uint_Click);
+            this.btn_ms.Click += new System.EventHandler(this.unit_Click);
             // 
             // Out7
             // 

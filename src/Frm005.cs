@@ -27,12 +27,12 @@ namespace AppClient
             {
                 if (ctrl is LevelBar)
                 {
-                    LevelBar orChn = ctrl as LevelBar;
-                    orChn.ValueChanged += new EventHandler(level_ValueChanged);
-                    orChn.BarMouseUp += new MouseEventHandler(level_BarMouseUp);
-                    orChn.MuteButtonClick += new EventHandler(level_MuteButtonClick);
-                    orChn.MouseDown += new MouseEventHandler(level_MouseDown);
-                    orChn.Click += new EventHandler(level_Click);
+                    LevelBar level = ctrl as LevelBar;
+                    level.ValueChanged += new EventHandler(level_ValueChanged);
+                    level.BarMouseUp += new MouseEventHandler(level_BarMouseUp);
+                    level.MuteButtonClick += new EventHandler(level_MuteButtonClick);
+                    level.MouseDown += new MouseEventHandler(level_MouseDown);
+                    level.Click += new EventHandler(level_Click);
                 }
                 else if (ctrl.Name.Contains("link_"))
                 {
@@ -45,7 +45,6 @@ namespace AppClient
 
         public void InitilFrom()
         {
-            DevMess deviceData = CSysMess.CurDevRow["mess"] as DevMess;
             // Out0 is the starting selection, matching the Designer where Out0 is active and
             // link_Out0 is selected.
             _chn = "Out0";
@@ -63,33 +62,33 @@ namespace AppClient
             {
                 if (!(ctrl is LevelBar)) continue;
 
-                LevelBar orChn = ctrl as LevelBar;
-                orChn.MuteValue = deviceData.GainList[orChn.Name].Gain.Phase;
+                LevelBar level = ctrl as LevelBar;
+                level.MuteValue = deviceData.GainList[level.Name].Gain.Phase;
                 switch (_unit)
                 {
                     case "ms":
-                        orChn.MaxValue = max;
-                        orChn.MinValue = min;
-                        orChn.UpDownKeyIncrement = 0.021F;
-                        orChn.LeftRightKeyIncrement = 0.042F;
-                        orChn.MouseWheelIncrement = 0.042F;
-                        orChn.Value = deviceData.DelayList[orChn.Name].Delay.Time;
+                        level.MaxValue = max;
+                        level.MinValue = min;
+                        level.UpDownKeyIncrement = 0.021F;
+                        level.LeftRightKeyIncrement = 0.042F;
+                        level.MouseWheelIncrement = 0.042F;
+                        level.Value = deviceData.DelayList[level.Name].Delay.Time;
                         break;
                     case "cm":
-                        orChn.MaxValue = AppCommon.MsToOther(max, "cm");
-                        orChn.MinValue = AppCommon.MsToOther(min, "cm");
-                        orChn.UpDownKeyIncrement = AppCommon.MsToOther(0.021F, "cm");
-                        orChn.LeftRightKeyIncrement = AppCommon.MsToOther(0.042F, "cm");
-                        orChn.MouseWheelIncrement = AppCommon.MsToOther(0.042F, "cm");
-                        orChn.Value = AppCommon.MsToOther(deviceData.DelayList[orChn.Name].Delay.Time, "cm");
+                        level.MaxValue = AppCommon.MsToOther(max, "cm");
+                        level.MinValue = AppCommon.MsToOther(min, "cm");
+                        level.UpDownKeyIncrement = AppCommon.MsToOther(0.021F, "cm");
+                        level.LeftRightKeyIncrement = AppCommon.MsToOther(0.042F, "cm");
+                        level.MouseWheelIncrement = AppCommon.MsToOther(0.042F, "cm");
+                        level.Value = AppCommon.MsToOther(deviceData.DelayList[level.Name].Delay.Time, "cm");
                         break;
                     case "inch":
-                        orChn.MaxValue = AppCommon.MsToOther(max, "in");
-                        orChn.MinValue = AppCommon.MsToOther(min, "in");
-                        orChn.UpDownKeyIncrement = AppCommon.MsToOther(0.021F, "in");
-                        orChn.LeftRightKeyIncrement = AppCommon.MsToOther(0.042F, "in");
-                        orChn.MouseWheelIncrement = AppCommon.MsToOther(0.042F, "in");
-                        orChn.Value = AppCommon.MsToOther(deviceData.DelayList[orChn.Name].Delay.Time, "in");
+                        level.MaxValue = AppCommon.MsToOther(max, "in");
+                        level.MinValue = AppCommon.MsToOther(min, "in");
+                        level.UpDownKeyIncrement = AppCommon.MsToOther(0.021F, "in");
+                        level.LeftRightKeyIncrement = AppCommon.MsToOther(0.042F, "in");
+                        level.MouseWheelIncrement = AppCommon.MsToOther(0.042F, "in");
+                        level.Value = AppCommon.MsToOther(deviceData.DelayList[level.Name].Delay.Time, "in");
                         break;
                 }
             }
@@ -102,23 +101,23 @@ namespace AppClient
         /// </summary>
         private void level_ValueChanged(object sender, EventArgs e)
         {
-            LevelBar orChn = sender as LevelBar;
+            LevelBar level = sender as LevelBar;
             DevMess deviceData = CSysMess.CurDevRow["mess"] as DevMess;
             
             float offset = 0;
             switch (_unit)
             {
                 case "ms":
-                    offset = orChn.Value - deviceData.DelayList[orChn.Name].Delay.Time;
-                    deviceData.DelayList[orChn.Name].Delay.Time =orChn.Value;
+                    offset = level.Value - deviceData.DelayList[level.Name].Delay.Time;
+                    deviceData.DelayList[level.Name].Delay.Time =level.Value;
                     break;
                 case "cm":
-                    offset = orChn.Value - AppCommon.MsToOther(deviceData.DelayList[orChn.Name].Delay.Time, "cm");
-                    deviceData.DelayList[orChn.Name].Delay.Time = AppCommon.OtherToMs(orChn.Value, "cm");
+                    offset = level.Value - AppCommon.MsToOther(deviceData.DelayList[level.Name].Delay.Time, "cm");
+                    deviceData.DelayList[level.Name].Delay.Time = AppCommon.OtherToMs(level.Value, "cm");
                     break;
                 case "inch":
-                    offset = orChn.Value - AppCommon.MsToOther(deviceData.DelayList[orChn.Name].Delay.Time, "in");
-                    deviceData.DelayList[orChn.Name].Delay.Time = AppCommon.OtherToMs(orChn.Value, "in");
+                    offset = level.Value - AppCommon.MsToOther(deviceData.DelayList[level.Name].Delay.Time, "in");
+                    deviceData.DelayList[level.Name].Delay.Time = AppCommon.OtherToMs(level.Value, "in");
                     break;
             }
             // Linked bars follow only when the selected channel (_chn) is in the group. Each one
@@ -126,9 +125,7 @@ namespace AppClient
             // an offset of 1.00, so a linked Out1 at 24.50 would reach 25.50 and is set to 25.00.
             if (_linkList.Count > 0 && _linkList.Contains (_chn)) 
             {
-                string[] chnArr = _linkList.ToArray();
-                List<string>list=chnArr.ToList <string>();
-                foreach (string chStr in list)
+                foreach (string chStr in _linkList)
                 {
                     if (chStr == _chn) continue;
 
@@ -156,8 +153,8 @@ namespace AppClient
             }
             // The timer keeps one channel: a pending send of another bar goes out first. Linked
             // channels are sent from the list when the timer fires, not from here.
-            if (tm_Send.Enabled && tm_Send.Channel != orChn.Name) tm_Send_Elapsed(tm_Send, null);
-            tm_Send.Channel = orChn.Name;
+            if (tm_Send.Enabled && tm_Send.Channel != level.Name) tm_Send_Elapsed(tm_Send, null);
+            tm_Send.Channel = level.Name;
             tm_Send.Enabled = true;
         }
 
@@ -170,12 +167,12 @@ namespace AppClient
             // A pending delay send goes out before the phase frame.
             if (tm_Send.Enabled) tm_Send_Elapsed(tm_Send, null);
 
-            LevelBar orChn = sender as LevelBar;
+            LevelBar level = sender as LevelBar;
             DevMess deviceData = CSysMess.CurDevRow["mess"] as DevMess;
 
             // The mute button of a bar carries the phase setting, not a mute.
-            deviceData.GainList[orChn.Name].Gain.Phase = orChn.MuteValue;
-            DevOperate.FrameBuild.BuildFrame(DevOperate.CSysMess.CurDevRow, deviceData.GainList[orChn.Name], (ushort)AppClient.Cmd.DevGain, false);
+            deviceData.GainList[level.Name].Gain.Phase = level.MuteValue;
+            DevOperate.FrameBuild.BuildFrame(DevOperate.CSysMess.CurDevRow, deviceData.GainList[level.Name], (ushort)AppClient.Cmd.DevGain, false);
         }
 
         /// <summary>
@@ -184,18 +181,18 @@ namespace AppClient
         /// </summary>
         private void level_MouseDown(object sender, MouseEventArgs e)
         {
-            LevelBar curbl = sender as LevelBar;
-            if (curbl.Name == _chn) return;
+            LevelBar level = sender as LevelBar;
+            if (level.Name == _chn) return;
 
-            _chn = curbl.Name;
+            _chn = level.Name;
             foreach (Control ctrl in this.pnl.Controls)
             {
                 if (!(ctrl is LevelBar)) continue;
-                LevelBar trackbar = ctrl as LevelBar;
-                trackbar.Activity = (trackbar.Name == _chn) ? true : false;
+                LevelBar bar = ctrl as LevelBar;
+                bar.Activity = (bar.Name == _chn);
 
-                SelectButton btn = this.pnl.Controls["link_" + trackbar.Name] as SelectButton;
-                btn.Selected = (trackbar.Name == _chn) ? true : false;
+                SelectButton btn = this.pnl.Controls["link_" + bar.Name] as SelectButton;
+                btn.Selected = (bar.Name == _chn);
             }
 
             //同时联动操作组
@@ -220,8 +217,7 @@ namespace AppClient
             if (_linkList.Count > 0 && _linkList.Contains(tm_Send.Channel))
             {
                 // Works on a copy so removing the source channel leaves _linkList unchanged.
-                string[] chnArr = _linkList.ToArray();
-                List<string> list = chnArr.ToList<string>();
+                List<string> list = _linkList.ToList();
                 list.Remove(tm_Send.Channel);
                 foreach (string chStr in list)
                 {
@@ -237,27 +233,27 @@ namespace AppClient
             {
                 if (!(ctrl is LevelBar)) continue;
 
-                LevelBar trackbar = ctrl as LevelBar;
-                trackbar.TrackBarColor = c;
+                LevelBar bar = ctrl as LevelBar;
+                bar.TrackBarColor = c;
             }
         }
 
         private void level_Click(object sender, EventArgs e)
         {
-            LevelBar orChn = sender as LevelBar;
-            orChn.Activity = true;
+            LevelBar level = sender as LevelBar;
+            level.Activity = true;
         }
 
-        private void uint_Click(object sender, EventArgs e)
+        private void unit_Click(object sender, EventArgs e)
         {
             SelectButton btn = sender as SelectButton;
-            string[] arr = btn.Name.Split('_');
+            string[] nameParts = btn.Name.Split('_');
             // The unit is the part of the button name after '_', for example "btn_inch" gives
             // "inch". RefreshForm and level_ValueChanged switch on that text, while the conversion
             // helpers are passed "in".
-            _unit = arr[1];
+            _unit = nameParts[1];
 
-            switch (arr[1])
+            switch (nameParts[1])
             {
                 case "ms":
                     pnl.BackgroundImage = Resources.ms;
@@ -287,19 +283,19 @@ namespace AppClient
         private void link_Click(object sender, EventArgs e)
         {
             SelectButton btn = sender as SelectButton;
-            string[] arr = btn.Name.Split('_');
+            string[] nameParts = btn.Name.Split('_');
 
             // The selected channel always belongs to its own group display, so its link button
             // cannot be turned off.
-            if (arr[1] == _chn)
+            if (nameParts[1] == _chn)
             {
                 btn.Selected = true;
                 return;
             }
 
-            if (_linkList.Contains(arr[1]))
+            if (_linkList.Contains(nameParts[1]))
             {
-                _linkList.Remove(arr[1]);
+                _linkList.Remove(nameParts[1]);
                 // A group left with one member has nothing to follow, so it is dropped entirely.
                 if (_linkList.Count == 1) _linkList.Clear();
             }
@@ -307,7 +303,7 @@ namespace AppClient
             {
                 // Linking any button pulls the selected channel into the group first.
                 if (!_linkList.Contains(_chn)) _linkList.Add(_chn);
-                _linkList.Add(arr[1]);
+                _linkList.Add(nameParts[1]);
                 // Names are one digit long, so string order matches channel order.
                 _linkList.Sort();
             }
@@ -317,8 +313,8 @@ namespace AppClient
                 if (!(ctrl is SelectButton)) continue;
                 if (!ctrl.Name.Contains("link_")) continue;
                 SelectButton linkBtn = ctrl as SelectButton;
-                string[] arrLink = linkBtn.Name.Split('_');
-                if (_linkList.Contains(arrLink[1]) || arrLink[1] == _chn)
+                string[] linkParts = linkBtn.Name.Split('_');
+                if (_linkList.Contains(linkParts[1]) || linkParts[1] == _chn)
                 {
                     linkBtn.Selected = true;
                 }
