@@ -89,10 +89,10 @@ namespace AppClient
             set
             {
                 _link = value;
-                // Equivalent to _activity || _link: an active row always shows the link and
-                // channel buttons selected, and an inactive row shows them only when linked.
-                btn_Link.Selected = _activity ? _activity : _link;
-                btn_ChnText.Selected = _activity ? _activity : _link;
+                // An active row always shows the link and channel buttons selected, and an
+                // inactive row shows them only when linked.
+                btn_Link.Selected = _activity || _link;
+                btn_ChnText.Selected = _activity || _link;
             }
         }
         bool _activity = false;
@@ -120,8 +120,8 @@ namespace AppClient
                 }
                 btn_OutText.Selected = _activity;
                 // Same rule as in Link: the channel button stays selected while linked or active.
-                btn_ChnText.Selected = _link ? _link : _activity;
-                btn_Link.Selected = _activity ? _activity : _link;
+                btn_ChnText.Selected = _link || _activity;
+                btn_Link.Selected = _activity || _link;
             }
         }
 

@@ -48,15 +48,15 @@ namespace AppClient
 		{
 			this.InitializeComponent();
             // 求log10（20000）*100000 后取整数
-			float tempvalue = Convert.ToSingle(Math.Log10(20000).ToString("0.00000"));
+			float roundedLog = Convert.ToSingle(Math.Log10(20000).ToString("0.00000"));
 			// The slider works in log10(Hz) scaled by 100000, rounded to five decimals first. For
 			// example, log10(20000) = 4.30103 gives 430103, and log10(20) = 1.30103 gives 130103.
 			// This replaces the 20..20000 range set in InitializeComponent, so that call must come
 			// first.
-			tBar.Maximum = Convert.ToInt32(tempvalue*100000);
+			tBar.Maximum = Convert.ToInt32(roundedLog*100000);
             // 求log10(20)*100000 后取整数
-			tempvalue = Convert.ToSingle(Math.Log10(20).ToString("0.00000"));
-			tBar.Minimum = Convert.ToInt32(tempvalue*100000);
+			roundedLog = Convert.ToSingle(Math.Log10(20).ToString("0.00000"));
+			tBar.Minimum = Convert.ToInt32(roundedLog*100000);
 
             // 设置推子的值为最大值
 			tBar.Value = tBar.Maximum;
@@ -78,10 +78,8 @@ namespace AppClient
 
                 if (c is SelectButton)
                 {
-                    SelectButton nb = c as SelectButton;
-
                     // 让按钮响应点击
-                    nb.Click+=new EventHandler(btn_Click);
+                    c.Click+=new EventHandler(btn_Click);
                 }
             }
 
@@ -126,7 +124,6 @@ namespace AppClient
 			get{return tBar.Left;}
 			set
 			{                
-				int left = value-tBar.Left;					// 记录要移动的距离
 				tBar.Left = value;							// 设置推子的左位置
                 
                 // 设置推子区域到按钮区域的距离
@@ -162,9 +159,9 @@ namespace AppClient
 				this.upText.Value=_value;
 
                 // 数据格式转换
-				float tempvalue = Convert.ToSingle(Math.Log10(_value).ToString("0.00000"));
+				float roundedLog = Convert.ToSingle(Math.Log10(_value).ToString("0.00000"));
 				// Setting Value updates the box and slider but never raises ValueChanged itself.
-				this.tBar.Value=Convert.ToInt32(tempvalue*100000);
+				this.tBar.Value=Convert.ToInt32(roundedLog*100000);
             }
         }
         #endregion
@@ -180,15 +177,15 @@ namespace AppClient
             _value = Convert.ToUInt32(upText.Value); 
             
             // 设置当前推子的值
-            float tempvalue = Convert.ToSingle(Math.Log10(_value).ToString("0.00000"));
-            int tempBarValue = Convert.ToInt32(tempvalue * 100000);
+            float roundedLog = Convert.ToSingle(Math.Log10(_value).ToString("0.00000"));
+            int barValue = Convert.ToInt32(roundedLog * 100000);
 
             // The slider and ValueChanged are touched only when the log position differs, so a box
             // value mapping to the current position raises nothing.
-            if (tempBarValue != tBar.Value)     // 判断当前值与推子的值是否相等
+            if (barValue != tBar.Value)     // 判断当前值与推子的值是否相等
             {
                 // 设置推子的值并触发事件
-                 this.tBar.Value = tempBarValue;
+                 this.tBar.Value = barValue;
 
                 if (this.ValueChanged != null)              // 如果ValueChanged事件不为空
                     this.ValueChanged(this, e);             // 触发事件
@@ -202,21 +199,19 @@ namespace AppClient
         /// </summary>
         private void tBar_Scroll(object sender, EventArgs e)
         {
-            float tempInt = 0;
-
             // The old value is kept so ValueChanged is raised only when the rounded frequency
             // really changes.
-            tempInt = _value;
+            float oldValue = _value;
 
             // 取得推子值
-            float tempvalue = Convert.ToSingle(Math.Pow(10,tBar.Value / 100000f).ToString("0.0"));
+            float roundedHz = Convert.ToSingle(Math.Pow(10,tBar.Value / 100000f).ToString("0.0"));
             
-            _value = Convert.ToUInt32(tempvalue);
+            _value = Convert.ToUInt32(roundedHz);
 
             // 设置数据框的Value值
             this.upText.Value = _value;
            
-            if (tempInt != this._value && this.ValueChanged != null)
+            if (oldValue != this._value && this.ValueChanged != null)
                 // 触发事件
                 this.ValueChanged(this, e);
         }
@@ -255,45 +250,43 @@ namespace AppClient
         private void tBar_MouseWheel(object sender, MouseEventArgs e)
         {
             // 滚动滚轮的时候改变推子的值
-			int temp = this.tBar.Value;
-			float	value=(float)this._value;		
+			int barValue = this.tBar.Value;
+			float	value=this._value;		
 			if (e.Delta > 0)
 			{
                 // Each wheel notch moves 2 Hz whatever the size of Delta, and the result is
                 // clamped in slider units, not Hz.
                 value += 2.0f;// 指定滚动每刻度改变的值	
-				float tempvalue = Convert.ToSingle(Math.Log10(value).ToString("0.00000"));
-			    temp = Convert.ToInt32(tempvalue*100000);
-				if(temp>this.tBar.Maximum)
-				    temp=this.tBar.Maximum;
+				float roundedLog = Convert.ToSingle(Math.Log10(value).ToString("0.00000"));
+			    barValue = Convert.ToInt32(roundedLog*100000);
+				if(barValue>this.tBar.Maximum)
+				    barValue=this.tBar.Maximum;
 			}
 			else
 			{
 			    value -= 2.0f;
-				float tempvalue = Convert.ToSingle(Math.Log10(value).ToString("0.00000"));
-			    temp = Convert.ToInt32(tempvalue*100000);
-				if(temp<this.tBar.Minimum)
-					temp=this.tBar.Minimum;
+				float roundedLog = Convert.ToSingle(Math.Log10(value).ToString("0.00000"));
+			    barValue = Convert.ToInt32(roundedLog*100000);
+				if(barValue<this.tBar.Minimum)
+					barValue=this.tBar.Minimum;
 			}
             // 设置推子的值并触发事件		
-			this.tBar.Value=temp;
+			this.tBar.Value=barValue;
 	
 			{
 				// _value is re-read from the clamped slider position, so near 20 Hz a step down to
 				// 18 settles back on 20.
-				float tempInt=0;
-				
-				tempInt = this._value;
+				float oldValue = this._value;
 
 				// 取得推子值
-                float tempvalue = Convert.ToSingle(Math.Pow(10, tBar.Value / 100000f).ToString("0.0"));
+                float roundedHz = Convert.ToSingle(Math.Pow(10, tBar.Value / 100000f).ToString("0.0"));
 
-                _value = Convert.ToUInt32(tempvalue);
+                _value = Convert.ToUInt32(roundedHz);
 
 				// 设置数据框的Value值
 				this.upText.Value=this._value;
            
-				if(tempInt!=this._value&&this.ValueChanged!=null)
+				if(oldValue!=this._value&&this.ValueChanged!=null)
 					// 触发事件
 					this.ValueChanged(this,e);
 			}
