@@ -23,7 +23,7 @@ namespace AppClient
 
         #region 变量
         private const float FcMin = 20f, FcMax = 20000f, QMin = 0.2f, QMax = 20f;
-        private readonly SelectButton btn = new SelectButton();
+        private readonly SelectButton btnBypass = new SelectButton();
         private readonly MyNewTrackBar tBar = new MyNewTrackBar();
         private readonly UpDownText upText = new UpDownText();
         private ChangeType _type = ChangeType.Gain;
@@ -50,23 +50,23 @@ namespace AppClient
             tBar.TabStop = false;
             upText.BackColor = Color.Transparent;
             upText.TabStop = false;
-            upText.ShowBorder = upText.ShowUpDown = false;
+            upText.ShowBorder = false;
             upText.TextAlign = HorizontalAlignment.Center;
             upText.TextBoxBackColor = Color.FromArgb(58, 58, 58);
             upText.ForeColor = Color.White;
             // The wheel is handled here in slider steps, not by the box.
             upText.MouseWheelIncrement = 0;
-            btn.BackColor = Color.Transparent;
-            btn.Font = new Font("Verdana", 7F, FontStyle.Bold);
-            Controls.AddRange(new Control[] { upText, tBar, btn });
+            btnBypass.BackColor = Color.Transparent;
+            btnBypass.Font = new Font("Verdana", 7F, FontStyle.Bold);
+            Controls.AddRange(new Control[] { upText, tBar, btnBypass });
             UpDownKeyIncrement = 0.1f;
             LeftRightKeyIncrement = 0.02f;
             MouseWheelIncrement = 0.2f;
 
-            tBar.Scroll += delegate { SetCurrent(FromPos(tBar.Value), true); };
+            tBar.Scroll += delegate { SetCurrent(FromPos(tBar.Value)); };
             tBar.MouseUp += delegate(object s, MouseEventArgs e) { if (BarMouseUp != null) BarMouseUp(this, e); };
-            upText.ValueChanged += delegate { SetCurrent(upText.Value, true); };
-            btn.Click += new EventHandler(btn_Click);
+            upText.ValueChanged += delegate { SetCurrent(upText.Value); };
+            btnBypass.Click += new EventHandler(btn_Click);
             tBar.MouseWheel += new MouseEventHandler(c_MouseWheel);
             upText.MouseWheel += new MouseEventHandler(c_MouseWheel);
             foreach (Control c in Controls)
@@ -88,7 +88,7 @@ namespace AppClient
         public float Q { get { return _q; } set { _q = Math.Max(QMin, Math.Min(QMax, value)); ShowIf(ChangeType.Q); } }
 
         /// <summary>1 when the band is bypassed; the button shows it selected and toggles it.</summary>
-        public byte Bypass { get { return _bypass; } set { _bypass = value; btn.Selected = value != 0; } }
+        public byte Bypass { get { return _bypass; } set { _bypass = value; btnBypass.Selected = value != 0; } }
 
         /// <summary>Lowest Gain in dB.</summary>
         public float MinValue { get { return _min; } set { _min = value; Gain = _gain; ApplyType(); } }
@@ -118,7 +118,7 @@ namespace AppClient
         public bool Activity { get { return tBar.Activity; } set { tBar.Activity = value; } }
 
         /// <summary>Text of the bypass button.</summary>
-        public string IndexText { get { return btn.Text; } set { btn.Text = value; } }
+        public string IndexText { get { return btnBypass.Text; } set { btnBypass.Text = value; } }
 
         /// <summary>Font of the value box.</summary>
         public Font TextFont { get { return upText.Font; } set { upText.Font = value; DoLayout(); } }
@@ -187,16 +187,16 @@ namespace AppClient
         }
 
         /// <summary>
-        /// Sets the current mode's value (clamped); raise marks a user change, which raises
-        /// ValueChanged when the value differs.
+        /// Sets the current mode's value (clamped) as a user change, which raises ValueChanged
+        /// when the value differs.
         /// </summary>
-        private void SetCurrent(float v, bool raise)
+        private void SetCurrent(float v)
         {
             float old = Current;
             if (_type == ChangeType.Fc) Fc = (uint)Math.Round(Math.Max(FcMin, v));
             else if (_type == ChangeType.Q) Q = v;
             else Gain = (float)Math.Round(v, 1);
-            if (raise && Current != old && ValueChanged != null) ValueChanged(this, EventArgs.Empty);
+            if (Current != old && ValueChanged != null) ValueChanged(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace AppClient
             if (!tBar.Enabled || inc == 0) return;
             double share = Math.Abs(inc) / (_max - _min) * (tBar.Maximum - tBar.Minimum);
             int d = Math.Max(1, (int)Math.Round(share)) * Math.Sign(inc);
-            SetCurrent(FromPos(Math.Max(tBar.Minimum, Math.Min(tBar.Maximum, ToPos(Current) + d))), true);
+            SetCurrent(FromPos(Math.Max(tBar.Minimum, Math.Min(tBar.Maximum, ToPos(Current) + d))));
         }
         #endregion
 
@@ -216,7 +216,7 @@ namespace AppClient
         private void btn_Click(object sender, EventArgs e)
         {
             // The click has already toggled Selected.
-            _bypass = (byte)(btn.Selected ? 1 : 0);
+            _bypass = (byte)(btnBypass.Selected ? 1 : 0);
             if (ValueChanged != null) ValueChanged(this, e);
         }
 
@@ -269,7 +269,7 @@ namespace AppClient
         {
             int boxH = Math.Max(18, upText.Font.Height + 2), btnW = Math.Min(Width, 26), btnH = 18;
             upText.SetBounds(0, 0, Width, boxH);
-            btn.SetBounds((Width - btnW) / 2, Height - btnH, btnW, btnH);
+            btnBypass.SetBounds((Width - btnW) / 2, Height - btnH, btnW, btnH);
             tBar.SetBounds((Width - 15) / 2, boxH + 2, 15, Math.Max(1, Height - btnH - boxH - 6));
         }
         #endregion

@@ -71,7 +71,6 @@ namespace AppClient
             DevMess dev = CSysMess.CurDevRow["mess"] as DevMess;
             ProPresetSave del = new ProPresetSave();
             del.PresetNo = (byte)slot;
-            del.PresetName = new byte[0];
             FrameBuild.BuildFrame(CSysMess.CurDevRow, del, (ushort)Cmd.PresetDel);
             dev.PresetFlag[slot] = 0;
             dev.Aarhive[slot] = null;

@@ -15,7 +15,7 @@ namespace AppClient
     public class LevelBar : PictureBox
     {
         #region 变量
-        private readonly SelectButton btn = new SelectButton();
+        private readonly SelectButton btnMute = new SelectButton();
         private readonly MyNewTrackBar tBar = new MyNewTrackBar();
         private readonly UpDownText upText = new UpDownText();
         private bool _textEnable = true;
@@ -45,22 +45,22 @@ namespace AppClient
             tBar.Left = 12;
             upText.BackColor = Color.Transparent;
             upText.TabStop = false;
-            upText.ShowBorder = upText.ShowUpDown = false;
+            upText.ShowBorder = false;
             upText.TextAlign = HorizontalAlignment.Center;
             upText.TextBoxBackColor = Color.FromArgb(58, 58, 58);
             upText.MinValue = -40f;
             upText.MaxValue = 0f;
             upText.Places = 1;
-            btn.BackColor = Color.Transparent;
-            btn.Size = new Size(28, 16);
-            Controls.AddRange(new Control[] { upText, tBar, btn });
+            btnMute.BackColor = Color.Transparent;
+            btnMute.Size = new Size(28, 16);
+            Controls.AddRange(new Control[] { upText, tBar, btnMute });
             UpdateRange();
 
             tBar.Scroll += new EventHandler(tBar_Scroll);
             tBar.MouseUp += delegate(object s, MouseEventArgs e) { if (BarMouseUp != null) BarMouseUp(this, e); };
             tBar.MouseWheel += new MouseEventHandler(tBar_MouseWheel);
             upText.ValueChanged += delegate { tBar.Value = ToPos(upText.Value); RaiseValueChanged(); };
-            btn.Click += delegate(object s, EventArgs e) { if (MuteButtonClick != null) MuteButtonClick(this, e); };
+            btnMute.Click += delegate(object s, EventArgs e) { if (MuteButtonClick != null) MuteButtonClick(this, e); };
             foreach (Control c in Controls)
             {
                 c.MouseDown += new MouseEventHandler(c_MouseDown);
@@ -94,17 +94,17 @@ namespace AppClient
         public float SmallChange { get; set; }
 
         /// <summary>1 while the mute button is selected; a click toggles it.</summary>
-        public byte MuteValue { get { return (byte)(btn.Selected ? 1 : 0); } set { btn.Selected = value != 0; } }
+        public byte MuteValue { get { return (byte)(btnMute.Selected ? 1 : 0); } set { btnMute.Selected = value != 0; } }
 
-        public Size MuteSize { get { return btn.Size; } set { btn.Size = value; DoLayout(); } }
+        public Size MuteSize { get { return btnMute.Size; } set { btnMute.Size = value; DoLayout(); } }
 
-        public Image NormalImage { get { return btn.NormalImage; } set { btn.NormalImage = value; } }
+        public Image NormalImage { get { return btnMute.NormalImage; } set { btnMute.NormalImage = value; } }
 
-        public Image NormalHoverImage { get { return btn.NormalHoverImage; } set { btn.NormalHoverImage = value; } }
+        public Image NormalHoverImage { get { return btnMute.NormalHoverImage; } set { btnMute.NormalHoverImage = value; } }
 
-        public Image SelectedImage { get { return btn.SelectedImage; } set { btn.SelectedImage = value; } }
+        public Image SelectedImage { get { return btnMute.SelectedImage; } set { btnMute.SelectedImage = value; } }
 
-        public Image SelectHoverImage { get { return btn.SelectHoverImage; } set { btn.SelectHoverImage = value; } }
+        public Image SelectHoverImage { get { return btnMute.SelectHoverImage; } set { btnMute.SelectHoverImage = value; } }
 
         /// <summary>Left of the slider; the mute button is centred under it.</summary>
         public int BarLeft { get { return tBar.Left; } set { tBar.Left = value; DoLayout(); } }
@@ -218,10 +218,10 @@ namespace AppClient
         private void DoLayout()
         {
             int top = _textEnable ? _titleFont.Height + 2 : 0, boxH = Math.Max(18, upText.Font.Height + 2);
-            int btnTop = Height - btn.Height - 2;
+            int btnTop = Height - btnMute.Height - 2;
             upText.SetBounds(0, top, Width, boxH);
             tBar.SetBounds(tBar.Left, top + boxH + 2, 15, Math.Max(1, btnTop - top - boxH - 30));
-            btn.Location = new Point(tBar.Left - (btn.Width - tBar.Width) / 2, btnTop);
+            btnMute.Location = new Point(tBar.Left - (btnMute.Width - tBar.Width) / 2, btnTop);
             Invalidate();
         }
 

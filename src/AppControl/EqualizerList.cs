@@ -542,13 +542,13 @@ namespace AppControl
             if (e.Button != MouseButtons.Left || EqType != OprateType.Oprate) return;
             PlaceItems();
             // The handle drawn on top is the one pressed: band handles are drawn after the filters.
-            EqItem q = EqItems.LastOrDefault(i => Shown(i) && Hit(i.Rectangle, e.Location));
-            if (q != null)
+            EqItem handle = EqItems.LastOrDefault(i => Shown(i) && Hit(i.Rectangle, e.Location));
+            if (handle != null)
             {
-                _drag = q;
-                q.MouseState = ControlState.Pressed;
+                _drag = handle;
+                handle.MouseState = ControlState.Pressed;
                 _selectType = Select.Peq;
-                CurrEqIndex = q.EqIndex;
+                CurrEqIndex = handle.EqIndex;
                 Raise(EqPressed);
                 return;
             }
@@ -564,15 +564,15 @@ namespace AppControl
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            EqItem q = _drag as EqItem;
+            EqItem handle = _drag as EqItem;
             HlpItem h = _drag as HlpItem;
-            if (q != null)
+            if (handle != null)
             {
-                Peq p = MainPeqList[q.EqIndex];
+                Peq p = MainPeqList[handle.EqIndex];
                 if (FormStyle == EqStyle.PEQ) p.Fc = (uint)Math.Round(FreqAt(e.X));
                 p.Gain = (float)Math.Round(Math.Max(MinGain, Math.Min(MaxGain, GainAt(e.Y))), 1);
-                q.Fc = p.Fc;
-                q.Gain = p.Gain;
+                handle.Fc = p.Fc;
+                handle.Gain = p.Gain;
                 Invalidate();
                 Raise(PeqMoved);
             }
@@ -606,17 +606,17 @@ namespace AppControl
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            object d = _drag;
+            object dragged = _drag;
             _drag = null;
-            if (d == null) return;
-            if (d is EqItem)
+            if (dragged == null) return;
+            if (dragged is EqItem)
             {
-                ((EqItem)d).MouseState = ControlState.Normal;
+                ((EqItem)dragged).MouseState = ControlState.Normal;
                 Raise(EqMouseUp);
             }
             else
             {
-                ((HlpItem)d).MouseState = ControlState.Normal;
+                ((HlpItem)dragged).MouseState = ControlState.Normal;
                 Raise(HlpMouseUp);
             }
             Invalidate();
@@ -686,13 +686,13 @@ namespace AppControl
                 HlpItem h = HlpItems[i];
                 if (h.Visible) DrawHandle(g, h.Rectangle, null, h.IsSelect ? ActiveItemColor : h.BackColor, h.Bypass != 0, h.MouseState, h.Text);
             }
-            foreach (EqItem q in EqItems.Where(Shown))
+            foreach (EqItem handle in EqItems.Where(Shown))
             {
-                Image img = q.IsSelect ? (q.MouseState == ControlState.Hover ? q.SelectedHoverImage : q.SelectedImage)
-                    : q.MouseState == ControlState.Hover ? q.HoverImage : q.NorImage;
-                Color c = q.IsSelect ? ActiveItemColor
-                    : ItemDiffColor && q.EqIndex < PeqBtnColorList.Count ? PeqBtnColorList[q.EqIndex] : q.BackColor;
-                DrawHandle(g, q.Rectangle, img, c, q.Bypass != 0 || _allByPass, q.MouseState, q.Text);
+                Image img = handle.IsSelect ? (handle.MouseState == ControlState.Hover ? handle.SelectedHoverImage : handle.SelectedImage)
+                    : handle.MouseState == ControlState.Hover ? handle.HoverImage : handle.NorImage;
+                Color c = handle.IsSelect ? ActiveItemColor
+                    : ItemDiffColor && handle.EqIndex < PeqBtnColorList.Count ? PeqBtnColorList[handle.EqIndex] : handle.BackColor;
+                DrawHandle(g, handle.Rectangle, img, c, handle.Bypass != 0 || _allByPass, handle.MouseState, handle.Text);
             }
             DrawReadout(g, t);
         }
@@ -785,7 +785,7 @@ namespace AppControl
             if (_drag is EqItem)
             {
                 Peq p = MainPeqList[((EqItem)_drag).EqIndex];
-                s = string.Format("{0} Hz  {1:0.0} dB  Q {2:0.00}", ((double)p.Fc).ToString(fmt), p.Gain, p.Q);
+                s = string.Format("{0} Hz  {1:0.0} dB  Q {2:0.00}", p.Fc.ToString(fmt), p.Gain, p.Q);
             }
             else if (_drag is HlpItem)
                 s = string.Format("{0} {1} Hz", ((HlpItem)_drag).HorL, MainHLpList[((HlpItem)_drag).HorL == "H" ? 0 : 1].Fc.ToString(fmt));

@@ -22,7 +22,7 @@ namespace AppControl
         private int _indentWidth, _indentHeight, _smallTickWidth = 4, _tickMultiple;
         private bool _activity, _hideTrackLine, _trackerImage = true, _hover, _drag;
         private float _grab;
-        private Image _normal, _hoverImage, _pressed, _activityImage, _enableImage;
+        private Image _normal, _hoverImage, _pressed, _activityImage, _disabledImage;
         private Color _trackBarColor = Color.FromArgb(128, 128, 255), _trackBorder = Color.FromArgb(39, 52, 68),
             _trackInnerBorder = Color.Silver, _trackLineColor = Color.FromArgb(39, 52, 68),
             _trackerColor = Color.FromArgb(24, 130, 198), _borderColor = SystemColors.ActiveBorder,
@@ -130,8 +130,8 @@ namespace AppControl
         /// </summary>
         public Image EnableImage
         {
-            get { return _enableImage; }
-            set { _enableImage = value; Invalidate(); }
+            get { return _disabledImage; }
+            set { _disabledImage = value; Invalidate(); }
         }
 
         /// <summary>
@@ -409,7 +409,7 @@ namespace AppControl
             RectangleF th = Thumb;
             Image img = null;
             if (_trackerImage)
-                img = (!Enabled ? _enableImage : _drag ? _pressed : _hover ? _hoverImage
+                img = (!Enabled ? _disabledImage : _drag ? _pressed : _hover ? _hoverImage
                     : _activity ? _activityImage : null) ?? _normal;
             if (img != null)
             {

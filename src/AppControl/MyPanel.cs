@@ -22,7 +22,7 @@ namespace AppControl
 
         private BorderMode _border = BorderMode.None;
         private Color _borderColor = Color.FromArgb(180, 180, 180);
-        private float _borderWith = 1F;
+        private float _borderWidth = 1F;
 
         public MyPanel()
         {
@@ -54,8 +54,8 @@ namespace AppControl
         /// </summary>
         public float BorderWith
         {
-            get { return _borderWith; }
-            set { _borderWith = value; Invalidate(); }
+            get { return _borderWidth; }
+            set { _borderWidth = value; Invalidate(); }
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace AppControl
                 ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, System.Windows.Forms.Border3DStyle.Etched);
                 return;
             }
-            float w = Math.Max(1F, _borderWith);
+            float w = Math.Max(1F, _borderWidth);
             using (Pen p = new Pen(_borderColor, w))
             {
                 if (_border == BorderMode.Bottom)

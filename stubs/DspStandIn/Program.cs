@@ -21,7 +21,6 @@ namespace DspStandIn
         /// <summary>Current parameters: value bytes by address (kind, channel, band).</summary>
         static Dictionary<int, byte[]> current = new Dictionary<int, byte[]>();
         static Dictionary<int, Dictionary<int, byte[]>> presets = new Dictionary<int, Dictionary<int, byte[]>>();
-        static Dictionary<int, byte[]> presetNames = new Dictionary<int, byte[]>();
 
         static int Main(string[] args)
         {
@@ -101,7 +100,6 @@ namespace DspStandIn
                 case 0x09:
                     if (p.Length < 1) return ErrPayload;
                     presets[p[0]] = new Dictionary<int, byte[]>(current);
-                    presetNames[p[0]] = p.Skip(1).ToArray();
                     return 0;
                 case 0x0A:
                     if (p.Length != 4) return ErrPayload;
@@ -112,7 +110,6 @@ namespace DspStandIn
                     return 0;
                 case 0x0B:
                     if (p.Length < 1) return ErrPayload;
-                    presetNames.Remove(p[0]);
                     return presets.Remove(p[0]) ? (byte)0 : ErrNoPreset;
                 default:
                     return ErrCommand;
