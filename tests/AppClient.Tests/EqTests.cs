@@ -48,7 +48,7 @@ namespace AppClient.Tests
             return new Point((int)Math.Round((float)Call(Eq, "XOf", fc)), (int)Math.Round((float)Call(Eq, "YOf", db)));
         }
 
-        void Drag(string on, Point p)
+        void GraphMouse(string on, Point p)
         {
             Mouse(Eq, on, p.X, p.Y);
         }
@@ -150,17 +150,17 @@ namespace AppClient.Tests
         {
             EqControl eqc = Eqc(10);
             // A press away from every handle grabs nothing.
-            Drag("OnMouseDown", At(200, 9));
-            Drag("OnMouseMove", At(400, 6));
-            Drag("OnMouseUp", At(400, 6));
+            GraphMouse("OnMouseDown", At(200, 9));
+            GraphMouse("OnMouseMove", At(400, 6));
+            GraphMouse("OnMouseUp", At(400, 6));
             Assert.IsTrue(Enumerable.Range(0, 31).All(i => Band("Out0", i).Gain == 0));
-            Drag("OnMouseDown", At(200, 0));
+            GraphMouse("OnMouseDown", At(200, 0));
             Assert.AreEqual(10, Eq.CurrEqIndex);
             Assert.IsTrue(eqc.Activity);
             // Above the table the band stops at the gain range (15 dB), below the axis top (18 dB).
-            Drag("OnMouseMove", new Point(At(200, 0).X, 0));
+            GraphMouse("OnMouseMove", new Point(At(200, 0).X, 0));
             Assert.AreEqual(15f, Band("Out0", 10).Gain);
-            Drag("OnMouseMove", At(400, 6));
+            GraphMouse("OnMouseMove", At(400, 6));
             Peq p = Band("Out0", 10);
             Assert.AreEqual(400f, p.Fc, 8f);
             Assert.AreEqual(6f, p.Gain, 0.3f);
@@ -168,7 +168,7 @@ namespace AppClient.Tests
             AssertGraph(10, p);
             Assert.AreEqual(0f, Band("Out0", 11).Gain);
             AssertFrame(Frames(1)[0], 0, 10, p);
-            Drag("OnMouseUp", At(400, 6));
+            GraphMouse("OnMouseUp", At(400, 6));
             AssertFrame(Frames(2)[1], 0, 10, p);
             AssertAcks(2);
         }
@@ -178,9 +178,9 @@ namespace AppClient.Tests
         {
             // Out0's low-pass is bypassed at 20 kHz, so its handle lies under band 30's at 0 dB.
             Point p = At(20000, 0);
-            Drag("OnMouseDown", p);
-            Drag("OnMouseMove", new Point(p.X, At(20000, -6).Y));
-            Drag("OnMouseUp", new Point(p.X, At(20000, -6).Y));
+            GraphMouse("OnMouseDown", p);
+            GraphMouse("OnMouseMove", new Point(p.X, At(20000, -6).Y));
+            GraphMouse("OnMouseUp", new Point(p.X, At(20000, -6).Y));
             Assert.AreEqual(-6f, Band("Out0", 30).Gain, 0.3f);
             Assert.AreEqual(20000u, Dev.LpfList["Out0"].Hlpf.Fc);
         }

@@ -22,7 +22,7 @@ namespace AppClient.Tests
         }
 
         /// <summary>The mute (or phase) button of a bar.</summary>
-        static SelectButton Button(LevelBar bar)
+        static SelectButton MuteButton(LevelBar bar)
         {
             return bar.Controls.OfType<SelectButton>().First();
         }
@@ -51,12 +51,12 @@ namespace AppClient.Tests
             Assert.AreEqual(v, bar.Value);
             Mouse(Bar(bar), "OnMouseUp", 0, 0);
             AssertGain(Frames(1)[0], 5, 3, v, 0, 0);
-            Click(Button(bar));
+            Click(MuteButton(bar));
             Assert.AreEqual(1, Dev.GainList["Out3"].Gain.Mute);
             AssertGain(Frames(2)[1], 5, 3, v, 1, 0);
             // Main and Sub are kept apart and go out with code 0x1A.
             Drag(Bar(Level(F4, "Main")), -200);
-            Click(Button(Level(F4, "Sub")));
+            Click(MuteButton(Level(F4, "Sub")));
             float m = Dev.McuGainList["Main"].Gain.Value;
             Assert.AreEqual(-20f, m, 0.5f);
             AssertGain(Frames(4)[2], 0x1A, 8, m, 0, 0);
@@ -73,7 +73,7 @@ namespace AppClient.Tests
             Assert.AreEqual(new[] { v, v }, new[] { Level(F4, "Out0").Value, Dev.GainList["Out0"].Gain.Value });
             AssertGain(Frames(2)[0], 5, 1, v, 0, 0);
             AssertGain(Frames(2)[1], 5, 0, v, 0, 0);
-            Click(Button(Level(F4, "Out0")));
+            Click(MuteButton(Level(F4, "Out0")));
             Assert.AreEqual(1, Level(F4, "Out1").MuteValue);
             AssertGain(Frames(4)[3], 5, 1, v, 1, 0);
 
@@ -101,7 +101,7 @@ namespace AppClient.Tests
             Click(Find<SelectButton>(F5, "btn_ms"));
             Assert.AreEqual(254f / 34.3f, bar.Value, 0.001f);
             // The bar's button is the phase of the output, sent with its gain.
-            Click(Button(bar));
+            Click(MuteButton(bar));
             Assert.AreEqual(1, Dev.GainList["Out2"].Gain.Phase);
             Assert.AreEqual(0, Level(F4, "Out2").MuteValue, "not a mute");
             AssertGain(Frames(3)[2], 5, 2, 0, 0, 1);

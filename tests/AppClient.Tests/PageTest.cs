@@ -78,14 +78,14 @@ namespace AppClient.Tests
                 foreach (string line in _lines.Skip(mark).Where(l => l.StartsWith("frame ")))
                 {
                     // frame cmd=0x05 preset=0 read=0 payload=01-00-03-... -> err 0
-                    string[] f = line.Split(' ');
-                    StandInFrame fr = new StandInFrame();
-                    fr.Cmd = Convert.ToInt32(f[1].Substring(4), 16);
-                    fr.Preset = int.Parse(f[2].Substring(7));
-                    string hex = f[4].Substring(8);
-                    fr.Payload = hex.Length == 0 ? new byte[0] : hex.Split('-').Select(h => Convert.ToByte(h, 16)).ToArray();
-                    fr.Err = int.Parse(f[7]);
-                    frames.Add(fr);
+                    string[] fields = line.Split(' ');
+                    StandInFrame frame = new StandInFrame();
+                    frame.Cmd = Convert.ToInt32(fields[1].Substring(4), 16);
+                    frame.Preset = int.Parse(fields[2].Substring(7));
+                    string hex = fields[4].Substring(8);
+                    frame.Payload = hex.Length == 0 ? new byte[0] : hex.Split('-').Select(h => Convert.ToByte(h, 16)).ToArray();
+                    frame.Err = int.Parse(fields[7]);
+                    frames.Add(frame);
                 }
             }
             return frames;
