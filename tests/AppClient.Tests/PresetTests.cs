@@ -120,7 +120,7 @@ namespace AppClient.Tests
             Dev.GainList["Out0"].Gain.Value = -12f;
             Mark = StandIn.Count;
             Answers(() => Click(Btn("P_2")), DialogResult.Yes);
-            // The device answers the first frame of the load with an error.
+            // An error ack for the first frame of the load, raised here as the device would send it.
             RecAckHandler ack = (RecAckHandler)typeof(DataReceive).GetField("RecAckEvents", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             ack(CSysMess.CurDevRow["guid"].ToString(), 4);
             Assert.IsTrue(F2.Enabled && F3.Enabled, "window given back");
