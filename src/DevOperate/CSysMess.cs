@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;
+using System.Collections.Concurrent;
 using System.Data;
 using System.IO;
 
@@ -25,7 +25,7 @@ namespace DevOperate
             devs.Columns.Add("defdt", typeof(DataTable));
             string guid = Guid.NewGuid().ToString();
             devs.Rows.Add(guid, new DevMess(defdt), defdt);
-            DataSend.DevFrameList[guid] = new Queue<DataFrame>();
+            DataSend.DevFrameList[guid] = new ConcurrentQueue<DataFrame>();
             CurDevRow = devs.Rows[0];
             return CurDevRow;
         }

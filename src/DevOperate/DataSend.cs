@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -12,8 +13,11 @@ namespace DevOperate
     /// </summary>
     public static class DataSend
     {
-        /// <summary>Frames waiting to be sent, by device guid.</summary>
-        public static Dictionary<string, Queue<DataFrame>> DevFrameList = new Dictionary<string, Queue<DataFrame>>();
+        /// <summary>
+        /// Frames waiting to be sent, by device guid. The pages enqueue on the UI thread while the
+        /// sender takes them off, so each queue is a thread-safe one.
+        /// </summary>
+        public static Dictionary<string, ConcurrentQueue<DataFrame>> DevFrameList = new Dictionary<string, ConcurrentQueue<DataFrame>>();
 
         /// <summary>
         /// Connects to the device at host:port and starts its sender and ack reader. Returns false,
@@ -36,7 +40,7 @@ namespace DevOperate
             }
             NetworkStream stream = client.GetStream();
             mess.Online = true;
-            Queue<DataFrame> queue = DevFrameList[guid];
+            ConcurrentQueue<DataFrame> queue = DevFrameList[guid];
             Thread sender = new Thread(() => Send(mess, queue, client, stream));
             sender.IsBackground = true;
             sender.Start();
@@ -46,18 +50,14 @@ namespace DevOperate
             return true;
         }
 
-        private static void Send(DevMess mess, Queue<DataFrame> queue, TcpClient client, NetworkStream stream)
+        private static void Send(DevMess mess, ConcurrentQueue<DataFrame> queue, TcpClient client, NetworkStream stream)
         {
             try
             {
                 while (mess.Online)
                 {
-                    DataFrame frame = null;
-                    lock (queue)
-                    {
-                        if (queue.Count > 0) frame = queue.Dequeue();
-                    }
-                    if (frame == null)
+                    DataFrame frame;
+                    if (!queue.TryDequeue(out frame))
                         Thread.Sleep(5);
                     else
                         stream.Write(frame.Bytes, 0, frame.Bytes.Length);

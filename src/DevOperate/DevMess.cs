@@ -95,8 +95,11 @@ namespace DevOperate
             string kind = chn.TrimEnd("0123456789".ToCharArray());
             foreach (string c in new string[] { chn, kind })
             {
-                DataRow[] rows = dt.Select(string.Format("module='{0}' and chntype='{1}' and parmname='{2}'", module, c, parm));
-                if (rows.Length > 0) return rows[0]["defvalue"].ToString();
+                foreach (DataRow row in dt.Rows)
+                {
+                    if ((string)row["module"] == module && (string)row["chntype"] == c && (string)row["parmname"] == parm)
+                        return row["defvalue"].ToString();
+                }
             }
             throw new KeyNotFoundException("No default for " + module + "/" + chn + "/" + parm);
         }

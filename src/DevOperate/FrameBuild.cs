@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 
@@ -54,11 +53,7 @@ namespace DevOperate
             for (int i = 1; i < b.Length; i++) sum += b[i];
             w.Write(sum);
             DataFrame frame = new DataFrame { Cmd = cmd, Bytes = ms.ToArray() };
-            if (mess.PresetIndex == 0)
-            {
-                Queue<DataFrame> q = DataSend.DevFrameList[row["guid"].ToString()];
-                lock (q) q.Enqueue(frame);
-            }
+            if (mess.PresetIndex == 0) DataSend.DevFrameList[row["guid"].ToString()].Enqueue(frame);
             return frame;
         }
 

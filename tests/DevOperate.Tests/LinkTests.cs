@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -143,7 +144,7 @@ namespace DevOperate.Tests
         {
             DataRow row = CSysMess.CreateDevRow(Path.Combine(LinkTests.BinDir, "DevDefault.txt"));
             DevMess mess = (DevMess)row["mess"];
-            Queue<DataFrame> q = DataSend.DevFrameList[row["guid"].ToString()];
+            ConcurrentQueue<DataFrame> q = DataSend.DevFrameList[row["guid"].ToString()];
             mess.PresetIndex = 4;
             DataFrame f = FrameBuild.BuildFrame(row, mess.LpfList["Out7"], 6);
             Assert.AreEqual(6, f.Cmd);
